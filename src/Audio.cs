@@ -1,5 +1,4 @@
 using System;
-using MaxTool.Datas;
 
 namespace MaxTool
 {

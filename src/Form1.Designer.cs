@@ -53,6 +53,7 @@ namespace MaxTool
         private System.Windows.Forms.ToolStripMenuItem mnuWebsite;
         private System.Windows.Forms.ToolStripMenuItem mnuManual;
         private System.Windows.Forms.ToolStripMenuItem mnuManualWeb;
+        private System.Windows.Forms.ToolStripMenuItem mnuAbout;
         private System.Windows.Forms.Panel panelList;
         private System.Windows.Forms.ToolStrip tsNavigation;
         private System.Windows.Forms.ToolStripButton navModules;
@@ -134,6 +135,7 @@ namespace MaxTool
             this.mnuWebsite = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuManual = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuManualWeb = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuAbout = new System.Windows.Forms.ToolStripMenuItem();
             this.tsComboLanguages = new System.Windows.Forms.ToolStripComboBox();
             this.imgListSmall = new System.Windows.Forms.ImageList(this.components);
             this.imgListLarge = new System.Windows.Forms.ImageList(this.components);
@@ -367,7 +369,8 @@ namespace MaxTool
             this.mnuHelp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuWebsite,
             this.mnuManual,
-            this.mnuManualWeb});
+            this.mnuManualWeb,
+            this.mnuAbout});
             this.mnuHelp.Name = "mnuHelp";
             this.mnuHelp.Size = new System.Drawing.Size(44, 23);
             this.mnuHelp.Text = "Help";
@@ -392,6 +395,13 @@ namespace MaxTool
             this.mnuManualWeb.Size = new System.Drawing.Size(170, 22);
             this.mnuManualWeb.Text = "Manual webserver";
             this.mnuManualWeb.Click += new System.EventHandler(this.mnuManualWeb_Click);
+            // 
+            // mnuAbout
+            // 
+            this.mnuAbout.Name = "mnuAbout";
+            this.mnuAbout.Size = new System.Drawing.Size(170, 22);
+            this.mnuAbout.Text = "About";
+            this.mnuAbout.Click += new System.EventHandler(this.mnuAbout_Click);
             // 
             // tsComboLanguages
             // 

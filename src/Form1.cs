@@ -8,8 +8,6 @@ using System.Threading;
 using System.IO.Ports;
 using System.IO;
 using MaxTool.Classes;
-using MaxTool.Com._Analoog;
-using MaxTool.Com.Klima;
 using MaxTool.Moods;
 using System.Text.RegularExpressions;
 using System.Xml.Serialization;
@@ -17,20 +15,13 @@ using log4net;
 using System.Deployment.Application;
 
 using System.Drawing;
-using MaxTool.Moods._Combination;
-using MaxTool.Moods._TempFloor;
 using MaxTool.MaxTemp;
 using MaxTool.Buttons;
-using MaxTool.Buttons.OkMoods;
-using MaxTool.Com._Timers;
 using MaxTool.Leds;
 using MaxTool.Prog;
-using MaxTool.Com.Relays;
 using MaxTool.Conditions;
 using MaxTool.Com.Can.Lan;
 using System.Reflection;
-using MaxTool.Handler;
-using MaxTool.ModuleVars;
 
 
 namespace MaxTool
@@ -122,7 +113,7 @@ namespace MaxTool
         private void Form1_Load(object sender, EventArgs e)
         {
             // Globale dynamische analoge variabelen maken zodat we ze kunnen afprinten in settings en eventueel later vrij kunnen aanmaken 
-            datas.AnalogMaxVars.Add(new analogMaxVar("LDR", 0, 1));
+            datas.AnalogMaxVars.Add(new analogAdVar("LDR", 0, 1));
             this.StartPosition = FormStartPosition.Manual;
             datas.projectload = 0;
             loadSettingsVars.Load();//laden settings.xml
@@ -246,6 +237,8 @@ namespace MaxTool
             this.Controls.Remove(ucDiagClock);
             this.Controls.Remove(ucDiagVersion);
             this.Controls.Remove(ucDiagRegime);
+            // navigation_Click adds its screens without these fields, so they are removed by type.
+            foreach (Control c in new System.Collections.ArrayList(this.Controls)) if (c is UserControl) this.Controls.Remove(c);
         }
 
 

@@ -260,9 +260,9 @@ namespace MaxTool
                 // For groups, exactly MaxNumberOfGroups rows are added in a single call and filled
                 // in index order.
                 dgvOmschrijving.Rows.Add(datas.MaxNumberOfGroups);
-                for (var x = 0; x < datas.MaxNumberOfGroups; x++)
+                for (var i = 0; i < datas.MaxNumberOfGroups; i++)
                 {
-                    dgvOmschrijving.Rows[xy].Cells[1].Value = datas.GroepTypeVars[x].Name;
+                    dgvOmschrijving.Rows[xy].Cells[1].Value = datas.GroepTypeVars[i].Name;
                     xy++;
                 }
             }

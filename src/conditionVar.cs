@@ -712,7 +712,7 @@ namespace MaxTool
                                 result += Translator.Translate("txtOn");
                             }
                         }
-                        else if ((config.Type == 1) && (output1.InputType == outputVar.InputTypes.OpenClose1))
+                        else if ((config.Type == 1) && (output1.InputType == (byte)outputVar.InputTypes.Digital))
                         {
                             if (value == 0)
                             {

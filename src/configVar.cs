@@ -1,6 +1,5 @@
 using MaxTool.Classes;
 using MaxTool.Data.Structs;
-using MaxTool.Interface;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,6 +24,18 @@ namespace MaxTool
             Type = 0x0e,
 			Version = 0x0f
         }
+
+		/// <summary>
+		/// Module type codes as stored in Type, usable as case labels.
+		/// </summary>
+		public static class BoardTypeValues
+		{
+			public const byte Input = 1;
+			public const byte Dalidim = 4;
+			public const byte Relais = 8;
+			public const byte Dimmer = 16;
+			public const byte DimmerMultiCh = 24;
+		}
 
 		#endregion
 

@@ -132,7 +132,7 @@ namespace MaxTool
         public static List<maxTempsferenVar> MaxTempsferenVars = new List<maxTempsferenVar>();
         public static List<statusLedVar> StatusLedVars = new List<statusLedVar>();
 
-        public static List<analogMaxVar> AnalogMaxVars = new List<analogMaxVar>();
+        public static List<analogAdVar> AnalogMaxVars = new List<analogAdVar>();
         public static List<analogAdVar> AnalogAdVars = new List<analogAdVar>();
         public static List<usedIDVar> UsedIDVars = new List<usedIDVar>();
 

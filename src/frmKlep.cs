@@ -374,7 +374,7 @@ namespace MaxTool
                 }
                 
                 // Vul the de cmbGroep met groepen.
-                Classes.GroupAll.MaakGroepen(new[] { (int)Brand.BOARD_TYPE.KM20s, (int)Brand.BOARD_TYPE.ALLE_BOARDS });
+                Classes.GroupAll.MaakGroepen(new[] { (int)datas.ModuleTypes.Relais, (int)datas.ModuleTypes.Blanco });
                 cmbGroep.MaxDropDownItems = 24;
                 cmbGroep.Items.Clear();
                 cmbGroepAircoVentiel.Items.Clear();
@@ -483,7 +483,7 @@ namespace MaxTool
                     cmbUitgang.SelectedIndex = 0;
                 }
                 // Vul de cmbUitgang met uitgangen.
-                Classes.Output.MaakUitgangenBepaaldType(cmbGroep.Text, (int)Brand.BOARD_TYPE.KM20s, 1, 12, true);
+                Classes.Output.MaakUitgangenBepaaldType(cmbGroep.Text, (int)datas.ModuleTypes.Relais, 1, 12, true);
                 foreach (Classes.Output o in Classes.Output.UitgangenGroep)
                 {
                     cmbUitgang.Items.Add(o.Naam);
@@ -505,7 +505,7 @@ namespace MaxTool
                     cmbUitgangAircoVentiel.SelectedIndex = 0;
                 }
                 // Vul de cmbUitgang met uitgangen.
-                Classes.Output.MaakUitgangenBepaaldType(cmbGroepAircoVentiel.Text, (int)Brand.BOARD_TYPE.KM20s, 1, 12, true);
+                Classes.Output.MaakUitgangenBepaaldType(cmbGroepAircoVentiel.Text, (int)datas.ModuleTypes.Relais, 1, 12, true);
                 foreach (Classes.Output o in Classes.Output.UitgangenGroep)
                 {
                     cmbUitgangAircoVentiel.Items.Add(o.Naam);
@@ -525,7 +525,7 @@ namespace MaxTool
                     cmbUitgangAircoVentilator.SelectedIndex = 0;
                 }
                 // Vul de cmbUitgang met uitgangen.
-                Classes.Output.MaakUitgangenBepaaldType(cmbGroepAircoVentilator.Text, (int)Brand.BOARD_TYPE.KM20s, 1, 12, true);
+                Classes.Output.MaakUitgangenBepaaldType(cmbGroepAircoVentilator.Text, (int)datas.ModuleTypes.Relais, 1, 12, true);
                 foreach (Classes.Output o in Classes.Output.UitgangenGroep)
                 {
                     cmbUitgangAircoVentilator.Items.Add(o.Naam);

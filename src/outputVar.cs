@@ -7,7 +7,6 @@ using MaxTool.Classes;
 using MaxTool.Data;
 using MaxTool.Data.Action;
 using MaxTool.Data.Structs;
-using MaxTool.Interface;
 
 namespace MaxTool
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using MaxTool.Classes;
 using MaxTool.Data.Action;
-using MaxTool.Datas;
 
 namespace MaxTool
 {

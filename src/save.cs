@@ -141,43 +141,8 @@ namespace MaxTool
                 if (datas.ModGegevens[i, 0] != 255)
                 {
                     StreamWriter outputFile = null;
-                    // Module index 0 maps to letter A, up to index 17 for R.
-                    if (i == 0)
-                        modnaam = "A";
-                    if (i == 1)
-                        modnaam = "B";
-                    if (i == 2)
-                        modnaam = "C";
-                    if (i == 3)
-                        modnaam = "D";
-                    if (i == 4)
-                        modnaam = "E";
-                    if (i == 5)
-                        modnaam = "F";
-                    if (i == 6)
-                        modnaam = "G";
-                    if (i == 7)
-                        modnaam = "H";
-                    if (i == 8)
-                        modnaam = "I";
-                    if (i == 9)
-                        modnaam = "J";
-                    if (i == 10)
-                        modnaam = "K";
-                    if (i == 11)
-                        modnaam = "L";
-                    if (i == 12)
-                        modnaam = "M";
-                    if (i == 13)
-                        modnaam = "N";
-                    if (i == 14)
-                        modnaam = "O";
-                    if (i == 15)
-                        modnaam = "P";
-                    if (i == 16)
-                        modnaam = "Q";
-                    if (i == 17)
-                        modnaam = "R";
+                    // Named by module index (0.MOD, 1.MOD, ...), the names loadDrukknopMod reads.
+                    modnaam = i.ToString();
 
                     // FileMode.Create replaces any existing file for this module, so each save
                     // rewrites it from scratch.

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using MaxTool.Classes;
 using MaxTool.MaxTemp.code;
-using MaxTool.MaxTemp.modules;
 
 namespace MaxTool
 {

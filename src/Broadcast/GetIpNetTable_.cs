@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Net;
 using System.ComponentModel;
-using Classes;
 using MaxTool.Classes;
 
 namespace MaxTool.Broadcast

@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using log4net;
 
-using dbiList;
 using MaxTool.Classes;
-using MaxTool.Enums;
 
 
 namespace MaxTool.Buttons {

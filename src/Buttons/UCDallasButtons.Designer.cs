@@ -54,6 +54,7 @@ namespace MaxTool.Buttons
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.tsResetButtons = new System.Windows.Forms.ToolStripButton();
             this.tsBtnWis = new System.Windows.Forms.ToolStripButton();
+            this.tsbPrint = new System.Windows.Forms.ToolStripButton();
             this.tmrWis = new System.Windows.Forms.Timer(this.components);
             this.pnlSearch = new System.Windows.Forms.FlowLayoutPanel();
             this.tbSearch = new System.Windows.Forms.TextBox();
@@ -267,12 +268,13 @@ namespace MaxTool.Buttons
             this.tsAddButton,
             this.toolStripSeparator2,
             this.tsResetButtons,
-            this.tsBtnWis});
+            this.tsBtnWis,
+            this.tsbPrint});
             this.tsStrip2.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.HorizontalStackWithOverflow;
             this.tsStrip2.Location = new System.Drawing.Point(0, 0);
             this.tsStrip2.Name = "tsStrip2";
             this.tsStrip2.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
-            this.tsStrip2.Size = new System.Drawing.Size(553, 30);
+            this.tsStrip2.Size = new System.Drawing.Size(600, 30);
             this.tsStrip2.TabIndex = 64;
             this.tsStrip2.Text = "toolStrip1";
             // 
@@ -351,6 +353,16 @@ namespace MaxTool.Buttons
             this.tsBtnWis.Text = "Geselecteerde knoppen wissen";
             this.tsBtnWis.Click += new System.EventHandler(this.tsBtnWis_Click);
             // 
+            // tsbPrint
+            // 
+            this.tsbPrint.AutoToolTip = false;
+            this.tsbPrint.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbPrint.Margin = new System.Windows.Forms.Padding(2);
+            this.tsbPrint.Name = "tsbPrint";
+            this.tsbPrint.Size = new System.Drawing.Size(36, 26);
+            this.tsbPrint.Text = "Print";
+            this.tsbPrint.Click += new System.EventHandler(this.tsbPrint_Click);
+            // 
             // tmrWis
             // 
             this.tmrWis.Interval = 30;
@@ -361,7 +373,7 @@ namespace MaxTool.Buttons
             this.pnlSearch.Controls.Add(this.tbSearch);
             this.pnlSearch.Controls.Add(this.btnSearch);
             this.pnlSearch.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnlSearch.Location = new System.Drawing.Point(553, 0);
+            this.pnlSearch.Location = new System.Drawing.Point(600, 0);
             this.pnlSearch.Name = "pnlSearch";
             this.pnlSearch.Size = new System.Drawing.Size(272, 30);
             this.pnlSearch.TabIndex = 68;
@@ -567,6 +579,7 @@ namespace MaxTool.Buttons
         private System.Windows.Forms.Timer tmrWis;
         private System.Windows.Forms.ToolStripButton tsBtnScanStart;
         private System.Windows.Forms.ToolStripButton tsBtnWis;
+        private System.Windows.Forms.ToolStripButton tsbPrint;
         public System.Windows.Forms.DataGridView dgvOverzicht;
         public System.Windows.Forms.ToolStrip tsStrip2;
         private System.Windows.Forms.Panel panel1;

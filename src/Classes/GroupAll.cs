@@ -47,7 +47,7 @@ namespace MaxTool.Classes
             #region
             for (int i = 0; i < datas.MaxNumberOfModules; i++)
             {
-                MaxTool.Classes.configVar configVar = datas.ConfigVars[i];
+                MaxTool.configVar configVar = datas.ConfigVars[i];
 
                 // Adres 255 marks an unused module slot.
                 if (configVar.Adres != 255)
@@ -77,7 +77,7 @@ namespace MaxTool.Classes
             {
                 for (int i = 0; i < datas.MaxNumberOfModules; i++)
                 {
-                    MaxTool.Classes.configVar configVar = datas.ConfigVars[i];
+                    MaxTool.configVar configVar = datas.ConfigVars[i];
 
                     if (configVar.Adres != 255)
                     {

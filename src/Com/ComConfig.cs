@@ -1,5 +1,4 @@
 using MaxTool.Classes;
-using MaxTool.Com.Builder;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -248,7 +248,7 @@ namespace MaxTool.Com
 
             UdpClient udpClient = new UdpClient(System.Net.Sockets.AddressFamily.InterNetwork);
             udpClient.EnableBroadcast = true;
-            udpClient.Send(send, send.Length, "255.255.255.255", 65535);
+            udpClient.Send(send, send.Length, MaxTool.Properties.Settings.Default.broadcastAddress, 65535);
 
             for (int i = 0; i < 20; i++)
             {            

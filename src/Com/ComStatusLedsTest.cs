@@ -1,16 +1,8 @@
 using System;
-using Vlc.DotNet.Forms;
-using MaxTool.Datas;
 using System.Windows.Forms;
 using MaxTool.Classes;
 using MaxTool.Data.Action;
-using MaxTool.Data.Definition;
-using MaxTool.Data.Definition.ConnectedButton;
-using MaxTool.Data.Program;
-using MaxTool.Data.Raam;
-using MaxTool.Data.Scene;
 using System.Management;
-using MaxTool.Data.Online;
 
 namespace MaxTool.Com
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using MaxTool.Classes;
 using MaxTool.Com;
 using MaxTool.Conditions;
+using DatabaseBlocks = MaxTool.loadEditVars.EditVarsTypes;
 
 namespace MaxTool.Conditions
 {

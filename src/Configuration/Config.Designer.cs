@@ -23,6 +23,7 @@ namespace MaxTool.Configuration
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Config));
             this.tsOutputs = new System.Windows.Forms.ToolStrip();
             this.DefaultOutputTSOutputs = new System.Windows.Forms.ToolStripButton();
+            this.PrintOutputsTSConfig = new System.Windows.Forms.ToolStripButton();
             this.statusAdresType = new System.Windows.Forms.ToolStripLabel();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
@@ -45,6 +46,7 @@ namespace MaxTool.Configuration
             this.tsOutputs.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.tsOutputs.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.DefaultOutputTSOutputs,
+            this.PrintOutputsTSConfig,
             this.statusAdresType,
             this.toolStripSeparator1});
             this.tsOutputs.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.HorizontalStackWithOverflow;
@@ -64,6 +66,14 @@ namespace MaxTool.Configuration
             this.DefaultOutputTSOutputs.Size = new System.Drawing.Size(49, 22);
             this.DefaultOutputTSOutputs.Text = "Default";
             this.DefaultOutputTSOutputs.Click += new System.EventHandler(this.DefaultOutputTSOutputs_Click);
+            // 
+            // PrintOutputsTSConfig
+            // 
+            this.PrintOutputsTSConfig.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.PrintOutputsTSConfig.Name = "PrintOutputsTSConfig";
+            this.PrintOutputsTSConfig.Size = new System.Drawing.Size(36, 22);
+            this.PrintOutputsTSConfig.Text = "Print";
+            this.PrintOutputsTSConfig.Click += new System.EventHandler(this.PrintOutputsTSConfig_Click);
             // 
             // statusAdresType
             // 
@@ -244,6 +254,7 @@ namespace MaxTool.Configuration
 
         private System.Windows.Forms.ToolStrip tsOutputs;
         private System.Windows.Forms.ToolStripButton DefaultOutputTSOutputs;
+        private System.Windows.Forms.ToolStripButton PrintOutputsTSConfig;
         private System.Windows.Forms.ToolStripLabel statusAdresType;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.Label lblTitelConfigModule;

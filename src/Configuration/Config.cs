@@ -9,7 +9,6 @@ using System.IO;
 using System.Text.RegularExpressions;
 using MaxTool.Classes;
 using MaxTool.Com;
-using MaxTool.Helpers;
 using MaxTool.Print;
 using MaxTool.Configuration;
 
@@ -83,7 +82,7 @@ namespace MaxTool.Configuration
             tableLayoutPanel2.Visible = true;
             // The smartphone header panel is shown only for relay modules, matching the icon, name
             // and image columns that only relay modules keep below.
-            if (Type == (byte)ModuleType.Relay)
+            if (Type == (byte)datas.ModuleTypes.Relais)
             {
                 tableLayoutPanel2.ColumnStyles[0].Width = 70f;
                 tableLayoutPanel2.ColumnStyles[1].Width = 30f;
@@ -216,13 +215,13 @@ namespace MaxTool.Configuration
                 // when the rows are filled.
                 dgv.Columns["globalName"].ReadOnly = true;
 
-                if (type != (byte)ModuleType.Relay)
+                if (type != (byte)datas.ModuleTypes.Relais)
                 {
                     dgv.Columns["icon"].Visible = false;
                     dgv.Columns["globalName"].Visible = false;
                     dgv.Columns["image"].Visible = false;
                 }
-                if (type == (byte)ModuleType.InputC)
+                if (type == (byte)datas.ModuleTypes.Input)
                 {
                     dgv.Columns["space"].Visible = false;
                     dgv.Columns["type"].Visible = true;
@@ -305,7 +304,7 @@ namespace MaxTool.Configuration
                     // A Normal lock keeps the global name greyed and read-only. Any other lock
                     // value makes it editable and gives it the same colour as the smartphone
                     // header.
-                    if (datas.UitgangVars[(Adres - 1) * 12 + Data].Locks == (byte)ModulePRO.Normal)
+                    if (datas.UitgangVars[(Adres - 1) * 12 + Data].Locks == 0)
                     {
                         dgv.Rows[i].Cells["globalName"].ReadOnly = true;
                         dgv.Rows[i].Cells["globalName"].Style = CellNonActiv;
@@ -320,7 +319,7 @@ namespace MaxTool.Configuration
                     UpdateImage(Data);
 
 
-                    if (Type == (byte)ModuleType.InputC)
+                    if (Type == (byte)datas.ModuleTypes.Input)
                     {
                         DataGridViewComboBoxCell cbotype = (DataGridViewComboBoxCell)dgv.Rows[i].Cells["type"];
                         // The grid row number decides which option each input loses: rows 0 to 7
@@ -374,10 +373,10 @@ namespace MaxTool.Configuration
             //aantal uitgangs rijen afhankelijk van type
             switch (Type)
             {
-                case (int)ModuleType.TestControl: //16
+                case (int)datas.ModuleTypes.Dimmer: //16
                     rows = 4;
                     break;
-                case (int)ModuleType.Rolluik: //24
+                case (int)datas.ModuleTypes.DCDimmer: //24
                     rows = 8;
                     break;
                 default:
@@ -387,7 +386,7 @@ namespace MaxTool.Configuration
 
             for (int i = 0; i < rows; i++)
             {
-                if (Type == (int)ModuleType.InputC)
+                if (Type == (int)datas.ModuleTypes.Input)
                 {
                     datas.UitgangVars[(Adres - 1) * 12 + i].Name = Translator.Translate("txtInput") + " " + (i + 1) + " (" + Adres + ")";
                 }
@@ -398,8 +397,8 @@ namespace MaxTool.Configuration
                 // 255 is the group value meaning the default group, the same value
                 // cmb_SelectionChangeCommitted stores for that entry.
                 datas.UitgangVars[(Adres - 1) * 12 + i].Group = 255;
-                datas.UitgangVars[(Adres - 1) * 12 + i].Locks = (byte)ModulePRO.Normal;
-                datas.UitgangVars[(Adres - 1) * 12 + i].Icon = (byte)IconNames.Icon0;
+                datas.UitgangVars[(Adres - 1) * 12 + i].Locks = 0;
+                datas.UitgangVars[(Adres - 1) * 12 + i].Icon = (byte)outputVar.IconValues.Light;
                 datas.UitgangVars[(Adres - 1) * 12 + i].GlobalName = "";
 
             }
@@ -410,8 +409,8 @@ namespace MaxTool.Configuration
             {
                 datas.UitgangVars[(Adres - 1) * 12 + i].Name = datas.GetDefaultOutputName(Adres, i);
                 datas.UitgangVars[(Adres - 1) * 12 + i].Group = 255;
-                datas.UitgangVars[(Adres - 1) * 12 + i].Locks = (byte)ModulePRO.Normal;
-                datas.UitgangVars[(Adres - 1) * 12 + i].Icon = (byte)IconNames.Icon0;
+                datas.UitgangVars[(Adres - 1) * 12 + i].Locks = 0;
+                datas.UitgangVars[(Adres - 1) * 12 + i].Icon = (byte)outputVar.IconValues.Light;
                 datas.UitgangVars[(Adres - 1) * 12 + i].GlobalName = "";
             }
 
@@ -432,8 +431,8 @@ namespace MaxTool.Configuration
             }
 
             //activeren met save button
-            datas.EditVars[(byte)EditType.ConfigLocations].File = 1;
-            datas.EditVars[(byte)EditType.ConfigLocations].Max = 1;
+            datas.EditVars[(byte)loadEditVars.EditVarsTypes.Config].File = 1;
+            datas.EditVars[(byte)loadEditVars.EditVarsTypes.Config].Max = 1;
 
             MakedgvConfigModule(false, Type, Adres);
         }
@@ -493,17 +492,17 @@ namespace MaxTool.Configuration
 
                 switch (Type)
                 {
-                    case (int)ModuleType.Relay: //relay
+                    case (int)datas.ModuleTypes.Relais: //relay
                         ConfigProRelais cpr = new ConfigProRelais(Adres, e.RowIndex);
                         cpr.ShowDialog();
                         break;
-                    case (int)ModuleType.TestControl: //dimmer
-                    case (int)ModuleType.Rolluik: //dimmer
+                    case (int)datas.ModuleTypes.Dimmer: //dimmer
+                    case (int)datas.ModuleTypes.DCDimmer: //dimmer
                     case 4: //dimmer
                         ConfigProDimmer cpd = new ConfigProDimmer(Adres, e.RowIndex);
                         cpd.ShowDialog();
                         break;
-                    case (int)ModuleType.InputC:
+                    case (int)datas.ModuleTypes.Input:
                         ConfigProInput cpi = new ConfigProInput(Adres, e.RowIndex);
                         cpi.ShowDialog();
                         break;
@@ -562,8 +561,8 @@ namespace MaxTool.Configuration
                 // enable saving.
                 datas.UitgangVars[(Adres-1) * 12 + r].Name = cmb.Text;       
                 
-                datas.EditVars[(byte)EditType.ConfigLocations].File = 1;
-                datas.EditVars[(byte)EditType.ConfigLocations].Max = 1;
+                datas.EditVars[(byte)loadEditVars.EditVarsTypes.Config].File = 1;
+                datas.EditVars[(byte)loadEditVars.EditVarsTypes.Config].Max = 1;
             }
 
             if (ColName == "globalName")
@@ -627,8 +626,8 @@ namespace MaxTool.Configuration
                         group = Convert.ToByte(cmb.SelectedIndex - 1);
                     }
                     Output.Group = group;
-                    datas.EditVars[(byte)EditType.ConfigLocations].File = 1;
-                    datas.EditVars[(byte)EditType.ConfigLocations].Max = 1;
+                    datas.EditVars[(byte)loadEditVars.EditVarsTypes.Config].File = 1;
+                    datas.EditVars[(byte)loadEditVars.EditVarsTypes.Config].Max = 1;
                 }
                 catch { }
             }
@@ -639,8 +638,8 @@ namespace MaxTool.Configuration
                 // First takes the earliest match.
                 Output.InputType = outputVar.TypeOptions.First(x => x.Value == cmb.Text).Key;
 
-                datas.EditVars[(byte)EditType.ConfigLocations].File = 1;
-                datas.EditVars[(byte)EditType.ConfigLocations].Max = 1;
+                datas.EditVars[(byte)loadEditVars.EditVarsTypes.Config].File = 1;
+                datas.EditVars[(byte)loadEditVars.EditVarsTypes.Config].Max = 1;
             }          
 
         }
@@ -764,13 +763,13 @@ namespace MaxTool.Configuration
                 {
                     switch (Type)
                     {
-                        case (byte)ModuleType.TestControl:
+                        case (byte)datas.ModuleTypes.Dimmer:
                         case 24:
                         case 4:
                             // Example: a byte of 75 shows as "75 %".
                             Value = (values[i]) + " %";
                             break;
-                        case (byte)ModuleType.Relay:
+                        case (byte)datas.ModuleTypes.Relais:
                             if (values[i] == 0)
                             {
                                 Value = Translator.Translate("txtOff");
@@ -780,7 +779,7 @@ namespace MaxTool.Configuration
                                 Value = Translator.Translate("txtOn");
                             }
                             break;
-                        case (byte)ModuleType.InputC:
+                        case (byte)datas.ModuleTypes.Input:
                             outputVar Output = datas.UitgangVars[(Adres - 1) * 12 + i];
 
                             // 255 is shown as off. Any other value copies the "on" cell's style
@@ -792,7 +791,7 @@ namespace MaxTool.Configuration
                             else
                             {
                                 dgvConfigModule.Rows[i].Cells["status"].Style = dgvConfigModule.Rows[i].Cells["on"].Style;
-                                if (Output.InputType == (byte)InputType.Switch)
+                                if (Output.InputType == (byte)outputVar.InputTypes.Digital)
                                 {
                                     if (values[i] == 0)
                                     {
@@ -803,12 +802,12 @@ namespace MaxTool.Configuration
                                         Value = Translator.Translate("txtInputClosed");
                                     }
                                 }
-                                else if(Output.InputType == (byte)InputType.Rain)
+                                else if(Output.InputType == (byte)outputVar.InputTypes.Analog)
                                 {
                                     
                                     Value = (values[i]) + " %";
                                 }
-                                else if (Output.InputType == (byte)InputType.Wind)
+                                else if (Output.InputType == (byte)outputVar.InputTypes.PulseFrequency)
                                 {
                                     Value = values[i] + "/s";
                                 }

@@ -6,10 +6,7 @@ using System.Drawing.Imaging;
 
 using log4net;
 using MaxTool.Classes;
-using MaxTool.Controls;
-using Magic.CommandLayer.Dbi;
 using MaxTool.Data.Action;
-using MaxTool.Dialog;
 
 
 namespace MaxTool.Configuration
@@ -179,7 +176,7 @@ namespace MaxTool.Configuration
                     pnl1.Controls.Add(ucTriggerValues[i]);
                 }
                     
-                ucInputActions[i] = new UCActionSimple(Enums.ActionExecuteMode.Eventname);
+                ucInputActions[i] = new UCActionSimple((int)UCActionSimple.ActionCases.InputAction);
                 if (OutputVar.InputActions[i] != null)
                     ucInputActions[i].SetAction(OutputVar.InputActions[i]);
                 pnl1.Controls.Add(ucInputActions[i]);

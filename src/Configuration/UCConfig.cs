@@ -178,7 +178,7 @@ namespace MaxTool.Configuration
                     dgv.Rows[dgvRow].Cells[(int)dgvConfigColumns.Address].Value = datas.ConfigVars[i].Adres;
                     dgv.Rows[dgvRow].Cells[(int)dgvConfigColumns.Type].Value = datas.GetModuleTypeName(datas.ConfigVars[i].Type);
                     dgv.Rows[dgvRow].Cells[(int)dgvConfigColumns.Version].Value = datas.ConfigVars[i].Version;
-                    if (datas.ConfigVars[i].Type == (int)datas.moduleTypeName.Input)
+                    if (datas.ConfigVars[i].Type == (int)datas.ModuleTypes.Input)
                     {
                         dgv.Rows[dgvRow].Cells[(int)dgvConfigColumns.Config].Value = Translator.Translate("txtInputs");
                     }
@@ -634,17 +634,17 @@ namespace MaxTool.Configuration
                 // type the click only refreshes the grid.
                 switch (uv.Type)  // uit kolom type uitzoeken welk type uitgang het is
                 {
-                    case (byte)datas.moduleTypeName.Relais:
+                    case (byte)datas.ModuleTypes.Relais:
                         ConfigProRelais configProRelais = new ConfigProRelais((int)uv.Address, (int)uv.OutputID,false);
                         configProRelais.ShowDialog();
                         break;
-                    case (byte)datas.moduleTypeName.Dimmer:
-                    case (byte)datas.moduleTypeName.RGB:
-                    case (byte)datas.moduleTypeName.RGBW:
+                    case (byte)datas.ModuleTypes.Dimmer:
+                    case (byte)datas.ModuleTypes.DCDimmer:
+                    case (byte)datas.ModuleTypes.DaliDimmer:
                         ConfigProDimmer configProDimmer = new ConfigProDimmer((int)uv.Address, (int)uv.OutputID,false);
                         configProDimmer.ShowDialog();
                         break;
-                    case (byte)datas.moduleTypeName.Input:
+                    case (byte)datas.ModuleTypes.Input:
                         ConfigProInput configProSensor = new ConfigProInput((int)uv.Address, (int)uv.OutputID, false);
                         configProSensor.ShowDialog();
                         break;
@@ -713,7 +713,7 @@ namespace MaxTool.Configuration
                 // with OutputID 2 gives the translated "txtOutput" text followed by " 4.3".
                 if (txb.Text == "")
                 {
-                    if (uv.Type == (int)datas.moduleTypeName.Input)
+                    if (uv.Type == (int)datas.ModuleTypes.Input)
                     { // sensor of paniekknop
                         txb.Text = (Classes.Translator.Translate("txtInput") + " " + uv.Address + "." + (uv.OutputID + 1));
                     }

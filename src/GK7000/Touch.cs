@@ -9,12 +9,10 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Xml;
 using MaxTool.Data;
-using MaxTool.GK7000User.Plattegrond;
 using GK7000.Lan;
 using GK7000.Video;
 using MaxTool.Com.Can.Lan;
 using GK7000.Analoog;
-using MaxTool.Data.UserControls;
 using GK7000.License;
 using GK7000.Energie;
 
@@ -152,6 +150,8 @@ namespace GK7000
                 System.Windows.Forms.MessageBox.Show("Error while loading XML setup files. Please check your configuration.");
                 Close();
             }
+            // The language from setup.xml, before the first text is translated.
+            MaxTool.Classes.Translator.SetLanguage(datas.Settings.taal);
 
             StartConnection();
             // Overrides the designer value of 2000 ms.
@@ -2034,8 +2034,16 @@ namespace GK7000
                 mouse_event(MOUSEEVENTF_LEFTUP, 0, 0, 0, UIntPtr.Zero); //left mouse button up on cursor's position
             }
         }
-        [DllImport("user32.dll")]
-        static extern void mouse_event(uint dwFlags, uint dx, uint dy, uint dwData, UIntPtr dwExtraInfo);
+        [DllImport("user32.dll", EntryPoint = "mouse_event")]
+        static extern void mouse_event_user32(uint dwFlags, uint dx, uint dy, uint dwData, UIntPtr dwExtraInfo);
+
+        // Without user32 (Mono on Linux) there is no synthetic click to send.
+        static void mouse_event(uint dwFlags, uint dx, uint dy, uint dwData, UIntPtr dwExtraInfo)
+        {
+            try { mouse_event_user32(dwFlags, dx, dy, dwData, dwExtraInfo); }
+            catch (DllNotFoundException) { }
+            catch (EntryPointNotFoundException) { }
+        }
 
         public void Setup()
         {
@@ -2092,7 +2100,7 @@ namespace GK7000
             {
                 // The resource name must match the embedded file. A missing resource gives a null
                 // stream, and the Bitmap constructor throws.
-                this.BackgroundImage = new Bitmap(Assembly.GetEntryAssembly().GetManifestResourceStream("MaxTool.GK7000User.Resources.WhiteBackground.png"));
+                this.BackgroundImage = new Bitmap(datas.a.GetManifestResourceStream("MaxTool.GK7000User.Resources.WhiteBackground.png"));
                 this.BackColor = Color.FromArgb(194, 208, 208);
             }
         }

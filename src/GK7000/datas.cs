@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using mit_interface;
 using System.Windows.Forms;
 using System.Reflection;
 

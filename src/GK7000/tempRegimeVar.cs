@@ -1,4 +1,3 @@
-using MaxTool.GK7000User;
 using GK7000.Lan;
 
 namespace GK7000

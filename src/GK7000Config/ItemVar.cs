@@ -17,7 +17,7 @@ namespace MaxTool.GK7000Config
         public int clockTempZone { get; set; }
         public int clockTempRoom { get; set; }
         public string clockTempName { get; set; }
-        public string clockTempAirco { get; set; }
+        public int clockTempAirco { get; set; }
         public string camUsername { get; set; }
         public string camPassword { get; set; }
         public string camUrl { get; set; }

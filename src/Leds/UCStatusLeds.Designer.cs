@@ -34,6 +34,7 @@ namespace MaxTool.Leds
 			this.tsStatusLeds = new System.Windows.Forms.ToolStrip();
 			this.tsbReadMax = new System.Windows.Forms.ToolStripButton();
 			this.tsbWriteMax = new System.Windows.Forms.ToolStripButton();
+			this.tsbPrint = new System.Windows.Forms.ToolStripButton();
 			this.lblTitel = new System.Windows.Forms.Label();
 			this.dgvOverzicht = new System.Windows.Forms.DataGridView();
 			this.panDetail = new System.Windows.Forms.Panel();
@@ -67,12 +68,13 @@ namespace MaxTool.Leds
 			this.tsStatusLeds.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
 			this.tsStatusLeds.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsbReadMax,
-            this.tsbWriteMax});
+            this.tsbWriteMax,
+            this.tsbPrint});
 			this.tsStatusLeds.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.HorizontalStackWithOverflow;
-			this.tsStatusLeds.Location = new System.Drawing.Point(529, 0);
+			this.tsStatusLeds.Location = new System.Drawing.Point(489, 0);
 			this.tsStatusLeds.Name = "tsStatusLeds";
 			this.tsStatusLeds.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
-			this.tsStatusLeds.Size = new System.Drawing.Size(151, 30);
+			this.tsStatusLeds.Size = new System.Drawing.Size(191, 30);
 			this.tsStatusLeds.TabIndex = 64;
 			this.tsStatusLeds.Text = "toolStrip1";
 			// 
@@ -102,6 +104,16 @@ namespace MaxTool.Leds
 			this.tsbWriteMax.Text = "Versturen";
 			this.tsbWriteMax.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
 			this.tsbWriteMax.Click += new System.EventHandler(this.tsbWriteMax_Click);
+			// 
+			// tsbPrint
+			// 
+			this.tsbPrint.AutoToolTip = false;
+			this.tsbPrint.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+			this.tsbPrint.Margin = new System.Windows.Forms.Padding(2);
+			this.tsbPrint.Name = "tsbPrint";
+			this.tsbPrint.Size = new System.Drawing.Size(36, 26);
+			this.tsbPrint.Text = "Print";
+			this.tsbPrint.Click += new System.EventHandler(this.tsbPrint_Click);
 			// 
 			// lblTitel
 			// 
@@ -330,6 +342,7 @@ namespace MaxTool.Leds
 		private System.Windows.Forms.ToolStrip tsStatusLeds;
 		private System.Windows.Forms.ToolStripButton tsbReadMax;
 		private System.Windows.Forms.ToolStripButton tsbWriteMax;
+		private System.Windows.Forms.ToolStripButton tsbPrint;
 		private System.Windows.Forms.Label lblTitel;
 		public System.Windows.Forms.DataGridView dgvOverzicht;
 		private System.Windows.Forms.Panel panDetail;

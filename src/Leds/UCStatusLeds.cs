@@ -227,7 +227,7 @@ namespace MaxTool.Leds
 			if (e.ColumnIndex == 2)
 			{
 				Form frmID;
-				frmID = new frmID();
+				frmID = new MaxTool.Leds.frmID();
 				frmID.Tag = e.RowIndex as object;
 				DialogResult dr = frmID.ShowDialog();
 				if (dr == DialogResult.OK)
@@ -457,7 +457,7 @@ namespace MaxTool.Leds
 				// This runs on the UI thread after LanReceive, so the grid is refilled from the
 				// received data.
 				VulGegevens();
-				Form1.SendResult((bool)args.Result, 6);
+				Form1.ReceiveResult((bool)args.Result, 6);
 			};
 
 			worker.RunWorkerAsync();

@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.Rendering;
-using MigraDoc.DocumentObjectModel.Tables;
-using PdfSharp.Pdf;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel.Tables;
+using PdfSharpCore.Pdf;
+using TabAlignment = MigraDocCore.DocumentObjectModel.TabAlignment;
 using MaxTool.Classes;
 using MaxTool.Data;
 using MaxTool.Data.Action;
@@ -39,7 +40,7 @@ namespace MaxTool.Print
 
                     // Create a renderer for PDF without Unicode font encoding
                     PdfDocumentRenderer pdfRenderer =
-                      new PdfDocumentRenderer(false, PdfFontEmbedding.Default);
+                      new PdfDocumentRenderer(false);
 
                     // Set the MigraDoc document
                     pdfRenderer.Document = document;

@@ -93,6 +93,7 @@ namespace MaxTool.Prog
             this.tsProg = new System.Windows.Forms.ToolStrip();
             this.CollapsProgTSButton = new System.Windows.Forms.ToolStripButton();
             this.ExpandProgTSButton = new System.Windows.Forms.ToolStripButton();
+            this.PrintProgTSButton = new System.Windows.Forms.ToolStripButton();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.WriteProgTSButton = new System.Windows.Forms.ToolStripButton();
             this.ReadProgTSButton = new System.Windows.Forms.ToolStripButton();
@@ -935,12 +936,13 @@ namespace MaxTool.Prog
             this.tsProg.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.tsProg.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.CollapsProgTSButton,
-            this.ExpandProgTSButton});
+            this.ExpandProgTSButton,
+            this.PrintProgTSButton});
             this.tsProg.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.HorizontalStackWithOverflow;
             this.tsProg.Location = new System.Drawing.Point(0, 0);
             this.tsProg.Name = "tsProg";
             this.tsProg.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
-            this.tsProg.Size = new System.Drawing.Size(148, 30);
+            this.tsProg.Size = new System.Drawing.Size(210, 30);
             this.tsProg.TabIndex = 46;
             this.tsProg.Text = "toolStrip1";
             // 
@@ -967,6 +969,18 @@ namespace MaxTool.Prog
             this.ExpandProgTSButton.Size = new System.Drawing.Size(65, 26);
             this.ExpandProgTSButton.Text = "Expand";
             this.ExpandProgTSButton.Click += new System.EventHandler(this.ExpandProgTSButton_Click);
+            // 
+            // PrintProgTSButton
+            // 
+            this.PrintProgTSButton.AutoToolTip = false;
+            this.PrintProgTSButton.BackColor = System.Drawing.Color.Gainsboro;
+            this.PrintProgTSButton.Image = global::MaxTool.Properties.Resources.Printer;
+            this.PrintProgTSButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.PrintProgTSButton.Margin = new System.Windows.Forms.Padding(2);
+            this.PrintProgTSButton.Name = "PrintProgTSButton";
+            this.PrintProgTSButton.Size = new System.Drawing.Size(56, 26);
+            this.PrintProgTSButton.Text = "Print";
+            this.PrintProgTSButton.Click += new System.EventHandler(this.PrintProgTSButton_Click);
             // 
             // toolStrip1
             // 
@@ -1185,6 +1199,7 @@ namespace MaxTool.Prog
         private System.Windows.Forms.ToolStrip tsProg;
         private System.Windows.Forms.ToolStripButton CollapsProgTSButton;
         private System.Windows.Forms.ToolStripButton ExpandProgTSButton;
+        private System.Windows.Forms.ToolStripButton PrintProgTSButton;
         private System.Windows.Forms.Panel header;
         private System.Windows.Forms.Panel body;
         public System.Windows.Forms.Label lblOverzichtTitel;

@@ -108,5 +108,23 @@ namespace MaxTool.Properties {
                 this["autodetect"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("255.255.255.255")]
+        public string broadcastAddress {
+            get {
+                return ((string)(this["broadcastAddress"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://app1pub.smappee.net/dev/v1")]
+        public string smappeeAddress {
+            get {
+                return ((string)(this["smappeeAddress"]));
+            }
+        }
     }
 }

@@ -1,7 +1,5 @@
 using log4net;
-using MaxTool.Com.Can.BLE;
 using MaxTool.Com.Can.Headers;
-using MaxTool.Com.Can.USB;
 using System;
 using System.CodeDom;
 using System.Collections.Generic;

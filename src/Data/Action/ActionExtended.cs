@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
-using ElektraVocSettings;
 using MaxTool.Classes;
-using MaxTool.Data.Status;
 
 namespace MaxTool.Data.Action
 {

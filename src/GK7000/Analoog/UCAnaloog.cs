@@ -1,4 +1,3 @@
-using ElektraVocSettings;
 using System;
 using System.Drawing;
 using System.Linq;

@@ -128,12 +128,12 @@ namespace GK7000.Foto
 
                 imagePath = selectedPath + @"\" + pics[counter];
 
-                // The previous Bitmap is disposed before replacing it, which frees its GDI handle
-                // and the lock it holds on its file.
+                // The previous Bitmap is disposed before replacing it, which frees its GDI handle.
                 if (pictureBox1.Image != null)
                     pictureBox1.Image.Dispose();
 
-                pictureBox1.Image = new Bitmap(imagePath);
+                // Read through System.IO, which takes the backslash path under Mono as well.
+                pictureBox1.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(imagePath)));
                 // Advanced only after the load succeeded.
                 counter++;
             }

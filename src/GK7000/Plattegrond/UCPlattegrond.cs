@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using GK7000.Lan;
-using MaxTool.GK7000User;
 
 namespace GK7000.Plattegrond
 {
@@ -54,7 +53,8 @@ namespace GK7000.Plattegrond
 			this.Size = new Size((Screen.PrimaryScreen.Bounds.Width), (Screen.PrimaryScreen.Bounds.Height));
 
 			//Set picture
-			this.BackgroundImage = new Bitmap(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\CANMaxTool"+@"\house.png");
+			// Read through System.IO, which takes the backslash path under Mono as well.
+			this.BackgroundImage = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\CANMaxTool"+@"\house.png")));
 			// CalcuteBackgroundSize mirrors this Zoom scaling so that buttons land on the drawn
 			// picture.
 			this.BackgroundImageLayout = ImageLayout.Zoom;
@@ -488,7 +488,7 @@ namespace GK7000.Plattegrond
 			//manually create message instead of only getting info from what's shown
 			//get all 'c1' info
 			//and parse      
-			List<byte> MLijst = null;
+			byte[] MLijst = null;
 
 			if (AudioStatusLijst.Count != 0)
 			{

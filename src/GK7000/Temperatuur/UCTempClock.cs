@@ -77,14 +77,14 @@ namespace GK7000.Temperatuur
                 {
                     // If the status cannot be read, the catch falls back to the "Active" image.
                     if (lastAction.statusTemp.valveTemp)
-                        imgStream = datas.resourceAssembly.GetManifestResourceStream("MaxTool.GK7000User.Resources.HeatHorizontalOn.png");
+                        imgStream = datas.a.GetManifestResourceStream("MaxTool.GK7000User.Resources.HeatHorizontalOn.png");
                     else
-                        imgStream = datas.resourceAssembly.GetManifestResourceStream("MaxTool.GK7000User.Resources.HeatHorizontalActive.png");
+                        imgStream = datas.a.GetManifestResourceStream("MaxTool.GK7000User.Resources.HeatHorizontalActive.png");
                 }
                 catch (Exception ex)
                 {
 
-                    imgStream = datas.resourceAssembly.GetManifestResourceStream("MaxTool.GK7000User.Resources.HeatHorizontalActive.png");
+                    imgStream = datas.a.GetManifestResourceStream("MaxTool.GK7000User.Resources.HeatHorizontalActive.png");
                 }                
 
                 // GetManifestResourceStream returns null for a name that matches no embedded
@@ -94,9 +94,9 @@ namespace GK7000.Temperatuur
                 // layoutColor 1 uses the plain icons, and any other value uses the "White"
                 // variants.
                 if (datas.Settings.layoutColor == 1)
-                    switchAirco.Image = new Bitmap(datas.resourceAssembly.GetManifestResourceStream("MaxTool.GK7000User.Resources.AircoOff.png"));
+                    switchAirco.Image = new Bitmap(datas.a.GetManifestResourceStream("MaxTool.GK7000User.Resources.AircoOff.png"));
                 else
-                    switchAirco.Image = new Bitmap(datas.resourceAssembly.GetManifestResourceStream("MaxTool.GK7000User.Resources.AircoOffWhite.png"));
+                    switchAirco.Image = new Bitmap(datas.a.GetManifestResourceStream("MaxTool.GK7000User.Resources.AircoOffWhite.png"));
             }
 
 
@@ -108,23 +108,23 @@ namespace GK7000.Temperatuur
                 try
                 {
                     if (lastAction.statusTemp.valveAirco)
-                        imgStream = datas.resourceAssembly.GetManifestResourceStream("MaxTool.GK7000User.Resources.AircoHorizontalOn.png");
+                        imgStream = datas.a.GetManifestResourceStream("MaxTool.GK7000User.Resources.AircoHorizontalOn.png");
                     else
-                        imgStream = datas.resourceAssembly.GetManifestResourceStream("MaxTool.GK7000User.Resources.AircoHorizontalActive.png");
+                        imgStream = datas.a.GetManifestResourceStream("MaxTool.GK7000User.Resources.AircoHorizontalActive.png");
                 }
                 catch (Exception ex)
                 {
 
-                    imgStream = datas.resourceAssembly.GetManifestResourceStream("MaxTool.GK7000User.Resources.AircoHorizontalActive.png");
+                    imgStream = datas.a.GetManifestResourceStream("MaxTool.GK7000User.Resources.AircoHorizontalActive.png");
                 }
                 
 
                 switchAirco.Image = new Bitmap(imgStream);
 
                 if (datas.Settings.layoutColor == 1)
-                    switchTemp.Image = new Bitmap(datas.resourceAssembly.GetManifestResourceStream("MaxTool.GK7000User.Resources.HeatOff.png"));
+                    switchTemp.Image = new Bitmap(datas.a.GetManifestResourceStream("MaxTool.GK7000User.Resources.HeatOff.png"));
                 else
-                    switchTemp.Image = new Bitmap(datas.resourceAssembly.GetManifestResourceStream("MaxTool.GK7000User.Resources.HeatOffWhite.png"));
+                    switchTemp.Image = new Bitmap(datas.a.GetManifestResourceStream("MaxTool.GK7000User.Resources.HeatOffWhite.png"));
             }
 
 

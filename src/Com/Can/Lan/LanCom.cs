@@ -50,7 +50,7 @@ namespace MaxTool.Com.Can.Lan
             udp.EnableBroadcast = true;
                        
             // TIBBO
-            udp.Send(scan, scan.Length, "255.255.255.255", 65535);
+            udp.Send(scan, scan.Length, MaxTool.Properties.Settings.Default.broadcastAddress, 65535);
             
             for (int i = 0; i < 20; i++)
             {
@@ -89,7 +89,7 @@ namespace MaxTool.Com.Can.Lan
             udp = new UdpClient(AddressFamily.InterNetwork);
             udp.EnableBroadcast = true;
                        
-            udp.Send(scan, scan.Length, "255.255.255.255", 30718);
+            udp.Send(scan, scan.Length, MaxTool.Properties.Settings.Default.broadcastAddress, 30718);
             
             for (int i = 0; i < 20; i++)
             {
