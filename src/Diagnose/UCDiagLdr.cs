@@ -197,7 +197,7 @@ namespace MaxTool.Diagnose
             lblTitel.Text = Translator.Translate("txtLDR");
             grbLdrID.Text = Translator.Translate("txtID");
             grbLdrLog.Text = Translator.Translate("txtLdrLog");
-            btnLdrScan.Text = Translator.Translate("btnStartScan");
+            btnLdrScan.Text = Translator.Translate("txtScanID");
             btnLdrStart.Text = Translator.Translate("txtLdrStart");
             btnLdrLog.Text = Translator.Translate("txtImport");
         }

@@ -62,7 +62,7 @@ namespace MaxTool
                 btnOK.DialogResult = DialogResult.OK;
                 btnOK.Location = new Point(94, 259);
                 btnOK.Name = "btnOK";
-                btnOK.Size = new Size(81, 21);
+                btnOK.Size = new Size(81, 23);
                 btnOK.TabIndex = 2;
                 btnOK.Text = "OK";
                 btnOK.UseVisualStyleBackColor = true;
@@ -71,7 +71,7 @@ namespace MaxTool
                 btnCancel.DialogResult = DialogResult.Cancel;
                 btnCancel.Location = new Point(181, 259);
                 btnCancel.Name = "btnCancel";
-                btnCancel.Size = new Size(81, 21);
+                btnCancel.Size = new Size(81, 23);
                 btnCancel.TabIndex = 3;
                 btnCancel.Text = "Cancel";
                 btnCancel.UseVisualStyleBackColor = true;
@@ -79,7 +79,7 @@ namespace MaxTool
                 AcceptButton = btnOK;
                 CancelButton = btnCancel;
                 BackColor = Color.WhiteSmoke;
-                ClientSize = new Size(273, 290);
+                ClientSize = new Size(273, 292);
                 Controls.Add(lbID);
                 Controls.Add(btnScan);
                 Controls.Add(btnCancel);
@@ -102,7 +102,7 @@ namespace MaxTool
                 InitializeComponent();
                 // load translations
                 Text = Classes.Translator.Translate("txtID");
-                btnScan.Text = Classes.Translator.Translate("btnStartScan");
+                btnScan.Text = Classes.Translator.Translate("txtScanID");
                 btnCancel.Text = Classes.Translator.Translate("btnCancelFormDialog");
             }
 

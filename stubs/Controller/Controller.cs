@@ -145,6 +145,18 @@ namespace ControllerStandIn
             }
         }
 
+        /// <summary>
+        /// Puts bytes in the memory of an EEPROM or of a module added before (for example an older
+        /// master's installation, names and moods).
+        /// </summary>
+        public void WriteMemory(byte memoryId, int at, byte[] data)
+        {
+            lock (sync)
+            {
+                Array.Copy(data, 0, memory[memoryId], at, data.Length);
+            }
+        }
+
         public void Start(string ip, int port)
         {
             IpAddress = ip;
