@@ -158,9 +158,10 @@ namespace MaxTool.GK7000Config
         #endregion
 
         /// <summary>
-        /// The file Touch.LoadXmlConfig reads.
+        /// The file Touch.LoadXmlConfig reads. Its reader opens the name as a URI, which reads
+        /// the backslashes as separators, so the writer resolves the name the same way.
         /// </summary>
-        private static string configPad = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\CANMaxTool\\configGK.xml";
+        private string configPad = new Uri(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\CANMaxTool\\configGK.xml").LocalPath;
 
         /// <summary>
         /// Page p has tekst teksten[p] and tiles items[p * 6] to items[p * 6 + 5], as the touch

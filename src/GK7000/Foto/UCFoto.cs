@@ -126,7 +126,8 @@ namespace GK7000.Foto
                 // since the last tick.
                 if (counter >= pics.Count) counter = 0;
 
-                imagePath = selectedPath + @"\" + pics[counter];
+                // The file name, as FileInfo.ToString gives it under .NET Framework (Mono gives the full path).
+                imagePath = selectedPath + @"\" + pics[counter].Name;
 
                 // The previous Bitmap is disposed before replacing it, which frees its GDI handle.
                 if (pictureBox1.Image != null)
