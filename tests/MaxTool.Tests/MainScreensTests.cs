@@ -30,7 +30,7 @@ namespace MaxTool.Tests
         private readonly Controller controller;
         private readonly int port;
         private readonly Thread ui;
-        private Form pump;
+        private readonly System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
         private Form1 form;
         private readonly string folder;
 
@@ -59,19 +59,10 @@ namespace MaxTool.Tests
             datas.ExitApplication = false;
 
             // Form1 names the thread it is made on, so every test gets a UI thread of its own.
-            using (ManualResetEvent ready = new ManualResetEvent(false))
-            {
-                ui = new Thread(() =>
-                {
-                    pump = new Form { ShowInTaskbar = false, Opacity = 0 };
-                    pump.Load += (s, e) => ready.Set();
-                    Application.Run(pump);
-                });
-                ui.SetApartmentState(ApartmentState.STA);
-                ui.IsBackground = true;
-                ui.Start();
-                ready.WaitOne();
-            }
+            ui = new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
 
             OnUi(() =>
             {
@@ -89,13 +80,13 @@ namespace MaxTool.Tests
         {
             OnUi(() =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != pump).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     f.Dispose();
                 }
                 Form1.progressDialog.Dispose();
-                pump.Close();
             });
+            work.CompleteAdding();
             ui.Join(5000);
             controller.Stop();
             datas.ExitApplication = false;
@@ -107,7 +98,11 @@ namespace MaxTool.Tests
         private void OnUi(Action action)
         {
             Exception error = null;
-            pump.Invoke(new MethodInvoker(() => { try { action(); } catch (Exception e) { error = e; } }));
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                work.Add(() => { try { action(); } catch (Exception e) { error = e; } done.Set(); });
+                done.WaitOne();
+            }
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
@@ -163,6 +158,29 @@ namespace MaxTool.Tests
         }
 
         /// <summary>
+        /// The same for a window known by what it shows (the system's file and folder dialogs).
+        /// </summary>
+        private static void WhenShownWhere(Func<Form, bool> which, Action<Form> act)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+            t.Interval = 100;
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && which(x));
+                if (f == null) return;
+                t.Stop();
+                t.Dispose();
+                act(f);
+            };
+            t.Start();
+        }
+
+        private static Button ButtonOf(Control c, string text)
+        {
+            return AllControls(c).OfType<Button>().First(b => b.Text == text);
+        }
+
+        /// <summary>
         /// Answers the next message box with the button of the given result.
         /// </summary>
         private static void AnswerMessageBox(DialogResult answer)
@@ -175,7 +193,7 @@ namespace MaxTool.Tests
                 if (box == null) return;
                 t.Stop();
                 t.Dispose();
-                Button b = AllControls(box).OfType<Button>().First(x => x.DialogResult == answer);
+                Button b = AllControls(box).OfType<Button>().First(x => x.Text == answer.ToString());
                 b.PerformClick();
             };
             t.Start();
@@ -238,6 +256,122 @@ namespace MaxTool.Tests
                 Assert.Equal("127.0.0.1", datas.projectSettingsVars[0].ipAddress);
                 Assert.Equal("LAN (127.0.0.1)     ", ((Label)Get(form, "Com")).Text);
                 Assert.NotNull(Form1.canCom);
+            });
+        }
+        // ------------------------------------------------------------------ 2. project
+
+        [Fact]
+        public void ProjectSavedAsThenNewThenOpenedFromItsMaxMprComesBackTheSame()
+        {
+            string proj = Path.Combine(folder, "proj");
+            Directory.CreateDirectory(proj);
+            OnUi(() =>
+            {
+                datas.ConfigVars[0].Adres = 1;
+                datas.ConfigVars[0].Type = configVar.BoardTypeValues.Relais;
+                datas.GroepTypeVars[0].Name = "Keuken";
+                datas.DescriptionSferenVars[0].Name = "Avond";
+                datas.UitgangVars[0].Name = "Lamp tafel";
+
+                // Save As: the folder dialog opens on the folder and OK takes it.
+                datas.SettingsVars[0].projectPath = proj;
+                WhenShownWhere(f => f.Text == "Browse For Folder", f => ButtonOf(f, "OK").PerformClick());
+                Menu("saveAsToolStripMenuItem").PerformClick();
+                Assert.True(File.Exists(Path.Combine(proj, "max.mpr")));
+                Assert.EndsWith(" - " + proj, form.Text);
+                Assert.True(Menu("saveToolStripMenuItem").Enabled);
+
+                Menu("mnuNew").PerformClick();
+                Assert.NotEqual("Keuken", datas.GroepTypeVars[0].Name);
+                Assert.Equal(255, datas.ConfigVars[0].Adres);
+                Assert.Equal("", datas.SettingsVars[0].projectPath);
+                Assert.False(Menu("saveToolStripMenuItem").Enabled);
+
+                // Open: the file dialog gets the project's max.mpr.
+                WhenShownWhere(f => f.Text == "Open", f =>
+                {
+                    AllControls(f).OfType<ComboBox>().First(c => c.Text == "").Text = Path.Combine(proj, "max.mpr");
+                    ButtonOf(f, "Open").PerformClick();
+                });
+                Menu("OpenToolStripMenuItem").PerformClick();
+                Assert.Equal(proj, datas.SettingsVars[0].projectPath);
+                Assert.EndsWith(" - " + proj, form.Text);
+                Assert.Equal("Keuken", datas.GroepTypeVars[0].Name);
+                Assert.Equal("Avond", datas.DescriptionSferenVars[0].Name);
+                Assert.Equal("Lamp tafel", datas.UitgangVars[0].Name);
+                Assert.Equal(configVar.BoardTypeValues.Relais, datas.ConfigVars[0].Type);
+                DataGridView modules = (DataGridView)Get(Screen<UCConfig>(), "dgvConfigModules");
+                Assert.Equal("1", Convert.ToString(modules.Rows[0].Cells[0].Value));
+                Assert.True(Directory.Exists(Path.Combine(proj, "_backup")));
+            });
+        }
+
+        // ------------------------------------------------------------------ 3. options
+
+        [Fact]
+        public void OptionsAndLanguageAreKeptForTheNextStart()
+        {
+            OnUi(() =>
+            {
+                WhenShown<Options>(o =>
+                {
+                    ((CheckBox)Get(o, "chbProject")).Checked = true;
+                    ((CheckBox)Get(o, "chbAutoSave")).Checked = true;
+                    ((Button)Get(o, "btnOK")).PerformClick();
+                });
+                Menu("mnuOptions").PerformClick();
+                Assert.Equal("AUTO-SAVE", ((Label)Get(form, "tsMaxTool")).Text);
+
+                ((ToolStripComboBox)Get(form, "tsComboLanguages")).SelectedIndex = 1;
+                Assert.Equal("fr", Thread.CurrentThread.CurrentUICulture.Name);
+                Screen<UCConfig>();
+
+                // The next start reads the stored settings.
+                Properties.Settings.Default.Reload();
+                loadSettingsVars.Load();
+                Assert.Equal(1, datas.SettingsVars[0].startProject);
+                Assert.Equal(1, datas.SettingsVars[0].autoSave);
+                Assert.Equal(0, datas.SettingsVars[0].startTouch);
+                Assert.Equal(2, datas.SettingsVars[0].taal);
+            });
+        }
+
+        // ------------------------------------------------------------------ 4. LAN
+
+        [Fact]
+        public void LanSettingsConnectToTheGivenControllerAndAutoDetectFindsOne()
+        {
+            OnUi(() =>
+            {
+                WhenShown<LanPort>(d =>
+                {
+                    ((CheckBox)Get(d, "chkAutoDetect")).Checked = false;
+                    ((TextBox)Get(d, "txbIPAdres")).Text = "127.0.0.1";
+                    ((TextBox)Get(d, "txbIPPort")).Text = port.ToString();
+                    ((Button)Get(d, "btnOK")).PerformClick();
+                });
+                Menu("mnuLanSettings").PerformClick();
+                Assert.Equal(port, datas.projectSettingsVars[0].ipPort);
+                Assert.Equal(0, datas.SettingsVars[0].autoDetect);
+                Assert.Equal("LAN (127.0.0.1)     ", ((Label)Get(form, "Com")).Text);
+                // The new connection reaches the stand-in's modules.
+                Assert.True(new ComConfig().LanReceive());
+                Assert.Equal(configVar.BoardTypeValues.Relais, datas.ConfigVars[0].Type);
+                Assert.Equal(configVar.BoardTypeValues.Dimmer, datas.ConfigVars[1].Type);
+
+                datas.projectSettingsVars[0].ipAddress = "";
+                datas.projectSettingsVars[0].ipPort = 0;
+                WhenShown<LanPort>(d =>
+                {
+                    ((CheckBox)Get(d, "chkAutoDetect")).Checked = true;
+                    Assert.Equal("127.0.0.1", ((TextBox)Get(d, "txbIPAdres")).Text);
+                    Assert.NotEqual("0", ((TextBox)Get(d, "txbIPPort")).Text);
+                    ((Button)Get(d, "btnOK")).PerformClick();
+                });
+                Menu("mnuLanSettings").PerformClick();
+                Assert.Equal(1, datas.SettingsVars[0].autoDetect);
+                Assert.Equal("127.0.0.1", datas.projectSettingsVars[0].ipAddress);
+                Assert.NotEqual(0, datas.projectSettingsVars[0].ipPort);
             });
         }
     }

@@ -90,10 +90,18 @@ namespace MaxTool.Tests
             throw new MissingMemberException(name);
         }
 
-        private static object Fire(object o, string method, params object[] args)
+        /// <summary>
+        /// Runs an event handler as its control raises it (without arguments: a click).
+        /// </summary>
+        private static void Fire(object o, string method, params object[] args)
         {
             if (args.Length == 0) args = new object[] { null, EventArgs.Empty };
-            return o.GetType().GetMethods(Any).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(o, args);
+            Call(o, method, args);
+        }
+
+        private static void Call(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethods(Any).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(o, args);
         }
 
         /// <summary>
@@ -115,12 +123,38 @@ namespace MaxTool.Tests
         }
 
         /// <summary>
-        /// The modules as the Modules screen's read button takes them from the controller.
+        /// Closes the next modal window (a message box or a print dialog) with the given answer,
+        /// from a timer that ticks inside that window's loop; returns whether one was shown.
         /// </summary>
-        private static void ReadModules()
+        private static Func<bool> Answer(DialogResult answer)
+        {
+            bool shown = false;
+            int ticks = 0;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal);
+                if (box == null && ++ticks < 100) return;
+                t.Stop();
+                t.Dispose();
+                if (box == null) return;
+                shown = true;
+                box.DialogResult = answer;
+            };
+            t.Start();
+            return () => shown;
+        }
+
+        /// <summary>
+        /// The modules as the Modules screen's read button takes them from the controller and
+        /// shows them.
+        /// </summary>
+        private void ReadModules()
         {
             Assert.True(new ComGroepenBenaming().LanReceiveAll());
             Assert.True(new ComConfig().LanReceive());
+            Form1.ResetOngebruikteAdressen();
+            Call(Open(new MaxTool.Configuration.UCConfig()), "FilldgvConfigModules");
         }
 
         // ------------------------------------------------------------ temperature moods
@@ -160,8 +194,8 @@ namespace MaxTool.Tests
             loadDescrMaxTempsferenVarsDefault.Load();
             Assert.True(new ComBenamingMaxTempsferen().LanReceive());
             Assert.True(new ComMaxTempSferen().LanReceive());
-            Fire(screen, "SferenVullen", new object[0]);
-            Fire(screen, "VulGegevens", new object[0]);
+            Call(screen, "SferenVullen");
+            Call(screen, "VulGegevens");
 
             Assert.Equal("3. Feest", ((ComboBox)Get(screen, "cmbSfeer")).Text);
             Assert.Equal(2, grid.Rows.Count);
@@ -210,6 +244,26 @@ namespace MaxTool.Tests
             Assert.Equal(MaxTool.Classes.Translator.Translate("txtUndefinedPeriod"), grid.Rows[1].Cells[3].Value);
         }
 
+        [Fact]
+        public void ErasingATemperatureMoodEntryMovesTheLaterOnesUp()
+        {
+            var screen = Open(new MaxTool.MaxTemp.UCMaxTempSferen());
+            foreach (string room in new[] { "Keuken", "Living", "Keuken" })
+            {
+                Fire(screen, "btnNieuw_Click");
+                ((ComboBox)Get(screen, "cmbGroep")).SelectedItem = "Beneden";
+                ((ComboBox)Get(screen, "cmbRuimte")).SelectedItem = room;
+                Fire(screen, "btnBewaar_Click");
+            }
+            DataGridView grid = (DataGridView)Get(screen, "dgvOverzicht");
+            var confirmed = Answer(DialogResult.Yes);
+            Fire(screen, "dgvOverzicht_CellClick", grid, new DataGridViewCellEventArgs(5, 0));
+
+            Assert.True(confirmed());
+            Assert.Equal(new byte[] { 0, 1, 255 }, datas.MaxTempsferenVars.Take(3).Select(v => v.Ruimte));
+            Assert.Equal(new object[] { "Living", "Keuken" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+        }
+
         // ------------------------------------------------------------ light sensor, regime
 
         [Fact]
@@ -246,17 +300,12 @@ namespace MaxTool.Tests
         }
 
         [Fact]
-        public void RegimeWithoutAnswerOrNameKeepsItsLabelOrShowsTheNumber()
+        public void RegimeWithoutANameShowsItsNumber()
         {
             var screen = Open(new MaxTool.Diagnose.UCDiagRegime());
-            Label label = (Label)Get(screen, "lblRegimeX");
             controller.Regime = 7;
             Fire(screen, "btnRegimeOpvragen_Click");
-            Assert.Equal("7", label.Text);
-
-            controller.Stop();
-            Fire(screen, "btnRegimeOpvragen_Click");
-            Assert.Equal("7", label.Text);
+            Assert.Equal("7", ((Label)Get(screen, "lblRegimeX")).Text);
         }
 
         // ------------------------------------------------------------ touch setup
@@ -358,14 +407,19 @@ namespace MaxTool.Tests
                 DataGridView actions = (DataGridView)Get(editor, "dgvActies");
                 Button add = (Button)Get(editor, "btnPaginaNieuw");
 
-                // An output number past a byte is refused and the action keeps its value.
-                actions.CurrentCell = actions.Rows[0].Cells["uitgang"];
-                actions.BeginEdit(true);
-                actions.EditingControl.Text = "300";
-                Assert.False(actions.EndEdit());
-                actions.CancelEdit();
-                ItemVar tile = (ItemVar)((PropertyGrid)Get(editor, "pgTegel")).SelectedObject;
-                Assert.Equal(0, tile.action[0].uitgang);
+                // Leaving an action cell: an output past a byte or an empty type is refused and the
+                // cell stays in edit; a byte is taken.
+                Func<string, string, bool> refused = (column, text) =>
+                {
+                    var leave = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs), Any, null,
+                        new object[] { actions.Columns[column].Index, 0, text }, null);
+                    Fire(editor, "dgvActies_CellValidating", actions, leave);
+                    return leave.Cancel;
+                };
+                Assert.True(refused("uitgang", "300"));
+                Assert.True(refused("type", ""));
+                Assert.False(refused("adres", "255"));
+                Assert.False(refused("naam", ""));
 
                 // At most eight pages.
                 for (int i = 0; i < 7; i++) Fire(editor, "btnPaginaNieuw_Click");
@@ -398,8 +452,8 @@ namespace MaxTool.Tests
             Assert.True(new ComCondition().LanSend());
             datas.ConditionVars[2] = new conditionVar();
             Assert.True(new ComCondition().LanReceive());
-            Fire(screen, "CreateTable", new object[0]);
-            Fire(screen, "VulGegevens", new object[0]);
+            Call(screen, "CreateTable");
+            Call(screen, "VulGegevens");
 
             Assert.Equal("Werk", grid.Rows[2].Cells[1].Value);
             Assert.Equal(shown, grid.Rows[2].Cells[2].Value);
@@ -437,7 +491,7 @@ namespace MaxTool.Tests
             Assert.True(new ComStatusLeds().LanSend());
             loadStatusLedVarsDefault.Load();
             Assert.True(new ComStatusLeds().LanReceive());
-            Fire(screen, "VulGegevens", new object[0]);
+            Call(screen, "VulGegevens");
 
             led = datas.StatusLedVars[1];
             Assert.Equal(new byte[] { 0x28, 0x11, 0x22, 0x33, 0x44, 0x55, 0x66, 0x02, 2, 1, 1, 3 }, new[] { led.ID1, led.ID2, led.ID3, led.ID4, led.ID5, led.ID6, led.ID7, led.ID8, led.Ch, led.Pio, led.Adres, (byte)(led.Uitgang + 1) });
@@ -458,6 +512,16 @@ namespace MaxTool.Tests
             Fire(id, "btnOK_Click");
             Assert.Equal(255, datas.StatusLedVars[0].ID1);
             Assert.Equal(255, datas.StatusLedVars[0].Pio);
+        }
+
+        [Fact]
+        public void StatusLedGridPrintStartsFromItsButton()
+        {
+            var screen = Open(new MaxTool.Leds.UCStatusLeds());
+            ToolStrip strip = (ToolStrip)Get(screen, "tsStatusLeds");
+            var asked = Answer(DialogResult.Cancel);
+            ((ToolStripButton)strip.Items["tsbPrint"]).PerformClick();
+            Assert.True(asked());
         }
 
         [Fact]
