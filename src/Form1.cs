@@ -237,8 +237,6 @@ namespace MaxTool
             this.Controls.Remove(ucDiagClock);
             this.Controls.Remove(ucDiagVersion);
             this.Controls.Remove(ucDiagRegime);
-            // navigation_Click adds its screens without these fields, so they are removed by type.
-            foreach (Control c in new System.Collections.ArrayList(this.Controls)) if (c is UserControl) this.Controls.Remove(c);
         }
 
 

@@ -43,8 +43,12 @@ namespace MaxTool.Print
             PageSettings ps = document.DefaultPageSettings;
             int pageWidth = ps.Landscape ? ps.PaperSize.Height : ps.PaperSize.Width;
             int pageHeight = ps.Landscape ? ps.PaperSize.Width : ps.PaperSize.Height;
-            Rectangle page = new Rectangle(ps.Margins.Left, ps.Margins.Top,
-                pageWidth - ps.Margins.Left - ps.Margins.Right, pageHeight - ps.Margins.Top - ps.Margins.Bottom);
+            // The page is drawn in points (page settings are in hundredths of an inch), so text and
+            // lines share one unit on every printer graphics (Mono places text apart from lines in
+            // its default unit).
+            g.PageUnit = GraphicsUnit.Point;
+            Rectangle page = Rectangle.Round(new RectangleF(ps.Margins.Left * 0.72f, ps.Margins.Top * 0.72f,
+                (pageWidth - ps.Margins.Left - ps.Margins.Right) * 0.72f, (pageHeight - ps.Margins.Top - ps.Margins.Bottom) * 0.72f));
 
             List<DataGridViewColumn> columns = new List<DataGridViewColumn>();
             int gridWidth = 0;
@@ -67,11 +71,10 @@ namespace MaxTool.Print
             if (withTitle && !string.IsNullOrEmpty(title))
             {
                 using (Brush b = new SolidBrush(titleColor))
-                using (StringFormat sf = new StringFormat())
                 {
-                    sf.Alignment = centerOnPage ? StringAlignment.Center : StringAlignment.Near;
-                    SizeF size = g.MeasureString(title, titleFont, page.Width);
-                    g.DrawString(title, titleFont, b, new RectangleF(page.Left, y, page.Width, size.Height), sf);
+                    SizeF size = g.MeasureString(title, titleFont);
+                    float x = centerOnPage ? page.Left + (page.Width - g.MeasureString(title.Trim(), titleFont).Width) / 2 : page.Left;
+                    g.DrawString(title, titleFont, b, x, y);
                     y += size.Height;
                 }
             }
@@ -81,13 +84,9 @@ namespace MaxTool.Print
             if (withPaging)
                 bottom -= pageFont.GetHeight(g) + 4;
 
-            using (StringFormat cellFormat = new StringFormat(StringFormatFlags.NoWrap))
             using (Pen pen = new Pen(Color.Black))
             using (Brush textBrush = new SolidBrush(Color.Black))
             {
-                cellFormat.LineAlignment = StringAlignment.Center;
-                cellFormat.Trimming = StringTrimming.EllipsisCharacter;
-
                 // Column headers on every page.
                 Font headerFont = grid.ColumnHeadersDefaultCellStyle.Font ?? grid.Font;
                 float headerHeight = Math.Max(grid.ColumnHeadersHeight, headerFont.GetHeight(g) + 6);
@@ -97,7 +96,7 @@ namespace MaxTool.Print
                     RectangleF r = new RectangleF(x, y, col.Width * scale, headerHeight);
                     g.FillRectangle(Brushes.LightGray, r);
                     g.DrawRectangle(pen, r.X, r.Y, r.Width, r.Height);
-                    g.DrawString(col.HeaderText, headerFont, textBrush, r, cellFormat);
+                    DrawText(g, col.HeaderText, headerFont, textBrush, r);
                     x += r.Width;
                 }
                 y += headerHeight;
@@ -130,7 +129,7 @@ namespace MaxTool.Print
                         g.DrawRectangle(pen, r.X, r.Y, r.Width, r.Height);
                         object value = cell.FormattedValue;
                         string text = value == null ? "" : value.ToString();
-                        g.DrawString(text, rowFont, textBrush, r, cellFormat);
+                        DrawText(g, text, rowFont, textBrush, r);
                         x += r.Width;
                     }
                     y += rowHeight;
@@ -149,6 +148,19 @@ namespace MaxTool.Print
             currentRow = 0;
             pageNumber = 0;
             return false;
+        }
+
+        // Draws one line of text in r, vertically centred and cut to its width.
+        private static void DrawText(Graphics g, string text, Font font, Brush brush, RectangleF r)
+        {
+            text = text ?? "";
+            SizeF size = g.MeasureString(text, font);
+            while (text.Length > 0 && size.Width > r.Width - 2)
+            {
+                text = text.Substring(0, text.Length - 1);
+                size = g.MeasureString(text, font);
+            }
+            g.DrawString(text, font, brush, r.X + 1, r.Y + (r.Height - size.Height) / 2);
         }
     }
 }

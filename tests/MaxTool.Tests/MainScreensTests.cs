@@ -33,6 +33,10 @@ namespace MaxTool.Tests
         private readonly System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
         private Form1 form;
         private readonly string folder;
+        private readonly Queue<DialogResult> answers = new Queue<DialogResult>();
+        private readonly List<string> boxes = new List<string>();
+        private System.Windows.Forms.Timer watcher;
+        private string startLan;
 
         public MainScreensTests()
         {
@@ -59,7 +63,14 @@ namespace MaxTool.Tests
             datas.ExitApplication = false;
 
             // Form1 names the thread it is made on, so every test gets a UI thread of its own.
-            ui = new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); });
+            // Mono's WinForms context posts to the first UI thread of the process, so this one
+            // gets a context that posts the workers' completions to itself.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            ui = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new UiContext(work));
+                foreach (Action action in work.GetConsumingEnumerable()) action();
+            });
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
@@ -69,10 +80,17 @@ namespace MaxTool.Tests
                 // The progress window is the program's one static window; it belongs to this
                 // test's UI thread.
                 Form1.progressDialog = new ProgressDialog();
+                WatchMessageBoxes();
                 form = new Form1();
                 Globals.glForm1 = form;
                 form.Show();
                 Application.DoEvents();
+                startLan = ((Label)Get(form, "Com")).Text;
+                // Other stand-ins on this machine may answer the discovery too: the tests talk
+                // to this one, set as the LAN menu item does.
+                datas.projectSettingsVars[0].ipAddress = "127.0.0.1";
+                datas.projectSettingsVars[0].ipPort = port;
+                Fire(form, "mnuLan_Click");
             });
         }
 
@@ -85,15 +103,37 @@ namespace MaxTool.Tests
                     f.Dispose();
                 }
                 Form1.progressDialog.Dispose();
+                watcher.Dispose();
             });
             work.CompleteAdding();
             ui.Join(5000);
+            WindowsFormsSynchronizationContext.AutoInstall = true;
             controller.Stop();
             datas.ExitApplication = false;
             try { Directory.Delete(folder, true); } catch { }
         }
 
         // ------------------------------------------------------------------ helpers
+
+        private class UiContext : SynchronizationContext
+        {
+            private readonly System.Collections.Concurrent.BlockingCollection<Action> queue;
+
+            public UiContext(System.Collections.Concurrent.BlockingCollection<Action> queue)
+            {
+                this.queue = queue;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                queue.Add(() => d(state));
+            }
+
+            public override SynchronizationContext CreateCopy()
+            {
+                return this;
+            }
+        }
 
         private void OnUi(Action action)
         {
@@ -119,7 +159,7 @@ namespace MaxTool.Tests
                 if (ok) return;
                 Thread.Sleep(50);
             }
-            Assert.True(ok, "timed out");
+            Assert.True(ok, "timed out; message boxes: " + string.Join(" / ", boxes));
         }
 
         private static object Get(object o, string name)
@@ -181,22 +221,32 @@ namespace MaxTool.Tests
         }
 
         /// <summary>
-        /// Answers the next message box with the button of the given result.
+        /// Answers the next message box with the given button.
         /// </summary>
-        private static void AnswerMessageBox(DialogResult answer)
+        private void AnswerMessageBox(DialogResult answer)
         {
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
-            t.Interval = 100;
-            t.Tick += (s, e) =>
+            answers.Enqueue(answer);
+        }
+
+        /// <summary>
+        /// Every message box the program shows is noted (its text) and answered: with the answer
+        /// a test gave, else with its first button, so no test hangs on one.
+        /// </summary>
+        private void WatchMessageBoxes()
+        {
+            watcher = new System.Windows.Forms.Timer();
+            watcher.Interval = 100;
+            watcher.Tick += (s, e) =>
             {
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "MessageBoxForm");
                 if (box == null) return;
-                t.Stop();
-                t.Dispose();
-                Button b = AllControls(box).OfType<Button>().First(x => x.Text == answer.ToString());
+                FieldInfo text = box.GetType().GetField("msgbox_text", Any);
+                boxes.Add(text == null ? box.Text : Convert.ToString(text.GetValue(box)));
+                List<Button> buttons = AllControls(box).OfType<Button>().ToList();
+                Button b = answers.Count > 0 ? buttons.First(x => x.Text == answers.Dequeue().ToString()) : buttons[0];
                 b.PerformClick();
             };
-            t.Start();
+            watcher.Start();
         }
 
         private static IEnumerable<Control> AllControls(Control c)
@@ -208,9 +258,12 @@ namespace MaxTool.Tests
             }
         }
 
+        /// <summary>
+        /// The screen in front (each navigation puts a new one on top).
+        /// </summary>
         private T Screen<T>() where T : UserControl
         {
-            return form.Controls.OfType<T>().Single();
+            return (T)form.Controls.OfType<UserControl>().First();
         }
 
         private ToolStripMenuItem Menu(string name)
@@ -253,9 +306,9 @@ namespace MaxTool.Tests
                 Assert.Equal("Modules", ((ToolStrip)Get(form, "tsNavigation")).Items["navModules"].Text);
                 Screen<UCConfig>();
                 // The discovery found a controller on this machine and the connection is made to it.
-                Assert.Equal("127.0.0.1", datas.projectSettingsVars[0].ipAddress);
-                Assert.Equal("LAN (127.0.0.1)     ", ((Label)Get(form, "Com")).Text);
+                Assert.Equal("LAN (127.0.0.1)     ", startLan);
                 Assert.NotNull(Form1.canCom);
+                Assert.Empty(boxes);
             });
         }
         // ------------------------------------------------------------------ 2. project
@@ -294,6 +347,7 @@ namespace MaxTool.Tests
                     ButtonOf(f, "Open").PerformClick();
                 });
                 Menu("OpenToolStripMenuItem").PerformClick();
+                Assert.Empty(boxes);
                 Assert.Equal(proj, datas.SettingsVars[0].projectPath);
                 Assert.EndsWith(" - " + proj, form.Text);
                 Assert.Equal("Keuken", datas.GroepTypeVars[0].Name);
@@ -372,6 +426,305 @@ namespace MaxTool.Tests
                 Assert.Equal(1, datas.SettingsVars[0].autoDetect);
                 Assert.Equal("127.0.0.1", datas.projectSettingsVars[0].ipAddress);
                 Assert.NotEqual(0, datas.projectSettingsVars[0].ipPort);
+            });
+        }
+        // ------------------------------------------------------------------ 5. modules
+
+        private static void Click(ToolStripItem item)
+        {
+            item.PerformClick();
+        }
+
+        private static void ClickCell(DataGridView dgv, int column, int row)
+        {
+            dgv.CurrentCell = dgv.Rows[row].Cells[column];
+            typeof(DataGridView).GetMethod("OnCellClick", Any).Invoke(dgv, new object[] { new DataGridViewCellEventArgs(column, row) });
+        }
+
+        private System.Collections.IDictionary ControllerMemory()
+        {
+            return (System.Collections.IDictionary)typeof(Controller).GetField("memory", Any).GetValue(controller);
+        }
+
+        private static List<string> Addresses(DataGridView dgv)
+        {
+            return dgv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).ToList();
+        }
+
+        [Fact]
+        public void ModulesScanAddChangeAddressAndDelete()
+        {
+            OnUi(() =>
+            {
+                UCConfig screen = Screen<UCConfig>();
+                DataGridView dgv = (DataGridView)Get(screen, "dgvConfigModules");
+
+                // Scan: the controller hands its modules over one by one; the user closes the
+                // progress window when they are in.
+                WhenShown<ProgressDialog>(pd =>
+                {
+                    System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+                    DateTime end = DateTime.Now.AddSeconds(30);
+                    t.Tick += (s, e) =>
+                    {
+                        if ((datas.ConfigVars[0].Adres == 1 && datas.ConfigVars[1].Adres == 2) || DateTime.Now > end)
+                        {
+                            t.Stop();
+                            pd.AcceptButton.PerformClick();
+                        }
+                    };
+                    t.Start();
+                });
+                Click((ToolStripItem)Get(screen, "btnStartScan"));
+                Assert.Equal(new[] { "1", "2" }, Addresses(dgv));
+                Assert.Equal(configVar.BoardTypeValues.Relais, datas.ConfigVars[0].Type);
+                Assert.Equal(configVar.BoardTypeValues.Dimmer, datas.ConfigVars[1].Type);
+
+                // Add a dimmer at 5.
+                WhenShown<AddModule>(d =>
+                {
+                    ((ComboBox)Get(d, "cmbAddress")).SelectedItem = 5;
+                    ((ComboBox)Get(d, "cmbType")).SelectedIndex = 1;
+                    ((Button)Get(d, "btnAdd")).PerformClick();
+                });
+                Click((ToolStripItem)Get(screen, "tsAddModule"));
+                Assert.Equal(new[] { "1", "2", "5" }, Addresses(dgv));
+                Assert.Equal(configVar.BoardTypeValues.Dimmer, datas.ConfigVars[4].Type);
+
+                // Change address 2 to 10; OK without an address first changes nothing.
+                bool stayedOpen = false;
+                WhenShown<ChangeAddress>(d =>
+                {
+                    ComboBox cmb = (ComboBox)Get(d, "cmbAddress");
+                    Assert.DoesNotContain((object)5, cmb.Items.Cast<object>());
+                    ((Button)Get(d, "btnOK")).PerformClick();
+                    stayedOpen = d.Visible && datas.ConfigVars[1].Adres == 2;
+                    cmb.SelectedItem = 10;
+                    ((Button)Get(d, "btnOK")).PerformClick();
+                });
+                ClickCell(dgv, 4, 1);
+                Assert.True(stayedOpen);
+                Assert.Equal(new[] { "1", "5", "10" }, Addresses(dgv));
+                Assert.Equal(10, datas.ConfigVars[9].Adres);
+                Assert.Equal(configVar.BoardTypeValues.Dimmer, datas.ConfigVars[9].Type);
+                Assert.Equal(255, datas.ConfigVars[1].Adres);
+                Assert.True(ControllerMemory().Contains((byte)10));
+                Assert.False(ControllerMemory().Contains((byte)2));
+
+                // Delete the module at 10, confirmed.
+                AnswerMessageBox(DialogResult.Yes);
+                ClickCell(dgv, 5, 2);
+                Assert.Equal(new[] { "1", "5" }, Addresses(dgv));
+                Assert.Equal(255, datas.ConfigVars[9].Adres);
+                Assert.False(ControllerMemory().Contains((byte)10));
+            });
+        }
+
+        [Fact]
+        public void ModulesWrittenAndReadBackFromTheController()
+        {
+            OnUi(() =>
+            {
+                UCConfig screen = Screen<UCConfig>();
+                Assert.True(new ComConfig().LanReceive());
+                datas.UitgangVars[0].Name = "Lamp keuken";
+                datas.UitgangVars[13].Name = "Spots";
+                datas.GroepTypeVars[1].Name = "Boven";
+            });
+            OnUi(() => Click((ToolStripItem)Get(Screen<UCConfig>(), "WriteConfigTSButton")));
+            Until(() => !Form1.progressDialog.Visible, 30000);
+            OnUi(() =>
+            {
+                Assert.Equal(0, datas.EditVars[0].Max);
+                new VarsLoad().LoadDefault();
+                Assert.NotEqual("Lamp keuken", datas.UitgangVars[0].Name);
+                Click((ToolStripItem)Get(Screen<UCConfig>(), "ReadConfigTSButton"));
+            });
+            Until(() => !Form1.progressDialog.Visible, 30000);
+            OnUi(() =>
+            {
+                Assert.Empty(boxes);
+                Assert.Equal("Lamp keuken", datas.UitgangVars[0].Name);
+                Assert.Equal("Spots", datas.UitgangVars[13].Name);
+                Assert.Equal("Boven", datas.GroepTypeVars[1].Name);
+                Assert.Equal(1, datas.EditVars[0].File);
+                DataGridView dgv = (DataGridView)Get(Screen<UCConfig>(), "dgvConfigModules");
+                Assert.Equal(new[] { "1", "2" }, Addresses(dgv));
+            });
+        }
+        // ------------------------------------------------------------------ 6. buttons
+
+        /// <summary>
+        /// Chooses an output and action in an action editor as a user picks them from its lists.
+        /// </summary>
+        private static void Pick(UCActionSimple editor, byte address, byte output, byte action)
+        {
+            MaxTool.Data.Action.ActionExtended wanted = new MaxTool.Data.Action.ActionExtended(address, output, action);
+            ((ComboBox)Get(editor, "cmbGroup")).Text = wanted.GroupToString();
+            ((ComboBox)Get(editor, "cmbOutput")).Text = wanted.OutputToString();
+            ((ComboBox)Get(editor, "cmbAction")).Text = wanted.ActionToString();
+        }
+
+        private System.Collections.IDictionary ControllerStates()
+        {
+            return (System.Collections.IDictionary)typeof(Controller).GetField("states", Any).GetValue(controller);
+        }
+
+        [Fact]
+        public void ButtonsScannedNamedGivenAnActionWrittenReadBackAndDeleted()
+        {
+            const string first = "01A1A2A3A4A5A601", second = "01B1B2B3B4B5B602";
+            OnUi(() =>
+            {
+                Assert.True(new ComConfig().LanReceive());
+                Navigate("navButtons");
+                MaxTool.Buttons.UCDallasButtons screen = Screen<MaxTool.Buttons.UCDallasButtons>();
+                TabControl tabs = (TabControl)Get(screen, "tabButtons");
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(t => Convert.ToString(t.Tag) == "1");
+                List<dallasButtonVar> buttons = datas.ConfigVars[0].Buttons;
+
+                // Scan: the controller reports the keys pressed on module 1; the last one is named.
+                WhenShown<MaxTool.Buttons.Scanning>(sf =>
+                {
+                    System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+                    DateTime end = DateTime.Now.AddSeconds(30);
+                    t.Tick += (s, e) =>
+                    {
+                        if (buttons[1].ID != second && DateTime.Now < end) return;
+                        t.Stop();
+                        ((TextBox)Get(sf, "tbButtonLocation")).Text = "Voordeur";
+                        ((Button)Get(sf, "btnStopScan")).PerformClick();
+                    };
+                    t.Start();
+                });
+                Click((ToolStripItem)Get(screen, "tsBtnScanStart"));
+                Assert.Equal(first, buttons[0].ID);
+                Assert.Equal(second, buttons[1].ID);
+                Assert.Equal("Voordeur", buttons[1].Name);
+
+                // Add a button whose key is not scanned yet.
+                DataGridView dgv = (DataGridView)Get(screen, "dgvOverzicht");
+                Click((ToolStripItem)Get(screen, "tsAddButton"));
+                Assert.Equal(3, dgv.Rows.Count);
+                Assert.True(buttons[2].IsBlank());
+
+                // Edit the first button's first action: output 1.2 on.
+                ClickCell(dgv, (int)MaxTool.Buttons.UCDallasButtons.dgvButtonColumns.Edit, 0);
+                Pick((UCActionSimple)Get(screen, "ucFirstAction"), 1, 1, 1);
+                Click((ToolStripItem)Get(screen, "ExitTSButton"));
+                Assert.Equal(1, buttons[0].FirstAction.Address);
+                Assert.Equal(1, buttons[0].FirstAction.Output);
+                Assert.Equal(1, buttons[0].FirstAction.Action);
+
+                Click((ToolStripItem)Get(screen, "tsWriteModule"));
+            });
+            Until(() => !Form1.progressDialog.Visible);
+            OnUi(() =>
+            {
+                Assert.Equal(0, datas.EditVars[1].Max);
+                dallasButtonVar.ClearItems(datas.ConfigVars[0].Buttons, 0);
+                Click((ToolStripItem)Get(Screen<MaxTool.Buttons.UCDallasButtons>(), "tsReadModule"));
+            });
+            Until(() => !Form1.progressDialog.Visible);
+            OnUi(() =>
+            {
+                Assert.Empty(boxes);
+                List<dallasButtonVar> buttons = datas.ConfigVars[0].Buttons;
+                Assert.Equal(first, buttons[0].ID);
+                Assert.Equal(second, buttons[1].ID);
+                Assert.Equal("Voordeur", buttons[1].Name);
+                Assert.Equal(1, buttons[0].FirstAction.Address);
+                Assert.Equal(1, buttons[0].FirstAction.Output);
+                Assert.Equal(1, buttons[0].FirstAction.Action);
+
+                // Delete the second button: the small window shows while the list is redone.
+                MaxTool.Buttons.UCDallasButtons screen = Screen<MaxTool.Buttons.UCDallasButtons>();
+                DataGridView dgv = (DataGridView)Get(screen, "dgvOverzicht");
+                dgv.ClearSelection();
+                dgv.Rows[1].Selected = true;
+                AnswerMessageBox(DialogResult.Yes);
+                Click((ToolStripItem)Get(screen, "tsBtnWis"));
+                Assert.Single(Application.OpenForms.OfType<MaxTool.Buttons.Delete>(), f => f.Visible);
+            });
+            Until(() => !Application.OpenForms.OfType<MaxTool.Buttons.Delete>().Any(), 30000);
+            OnUi(() =>
+            {
+                List<dallasButtonVar> buttons = datas.ConfigVars[0].Buttons;
+                Assert.Equal(first, buttons[0].ID);
+                Assert.DoesNotContain(buttons, b => b.ID == second);
+                Assert.Equal(1, datas.EditVars[1].Max);
+            });
+        }
+
+        // ------------------------------------------------------------------ 7. moods
+
+        [Fact]
+        public void MoodNamedGivenActionsTestedWrittenAndReadBack()
+        {
+            OnUi(() =>
+            {
+                Assert.True(new ComConfig().LanReceive());
+                Navigate("navMoods");
+                MaxTool.Moods.UCMoods screen = Screen<MaxTool.Moods.UCMoods>();
+                ((TextBox)Get(screen, "tbMoodName")).Text = "Avond";
+                Assert.Equal("Avond", datas.DescriptionSferenVars[0].Name);
+
+                // Add two relay outputs, on.
+                WhenShown<MaxTool.Moods.UCMoodsAdd>(d =>
+                {
+                    ListBox groups = (ListBox)Get(d, "cmbGroup"), outputs = (ListBox)Get(d, "lstOutputs");
+                    for (int i = 0; i < groups.Items.Count; i++)
+                    {
+                        groups.SelectedIndex = i;
+                        if (outputs.Enabled && MaxTool.Classes.Output.GetAdres(groups.Text, outputs.Items[0].ToString()) == 1) break;
+                    }
+                    outputs.ClearSelected();
+                    outputs.SetSelected(0, true);
+                    outputs.SetSelected(1, true);
+                    ((ListBox)Get(d, "cmbAction")).Text = datas.ActionIdToString(1);
+                    ((Button)Get(d, "btnAdd")).PerformClick();
+                });
+                Click((ToolStripItem)Get(screen, "tsAddActions"));
+                descriptionSferenVar mood = datas.DescriptionSferenVars[0];
+                Assert.Equal(2, mood.Actions.Count);
+                Assert.All(mood.Actions, a => Assert.Equal(1, a.Address));
+
+                // Test: the controller's outputs follow.
+                Click((ToolStripItem)Get(screen, "tsTest"));
+                byte[] states = (byte[])ControllerStates()[(byte)1];
+                Assert.Equal(1, states[mood.Actions[0].Output]);
+                Assert.Equal(1, states[mood.Actions[1].Output]);
+
+                // Edit the second action to off.
+                DataGridView all = (DataGridView)Get(screen, "dgvAllActions");
+                ClickCell(all, (int)MaxTool.Moods.UCMoods.dgvMoodsColumns.Edit, 1);
+                MaxTool.Data.Action.ActionExtended second = mood.Actions[1];
+                Pick((UCActionSimple)Get(screen, "ucAction"), second.Address, second.Output, 0);
+                Click((ToolStripItem)Get(screen, "btnSave"));
+                Assert.Equal(0, mood.Actions[1].Action);
+
+                Click((ToolStripItem)Get(screen, "WriteMax"));
+            });
+            Until(() => !Form1.progressDialog.Visible);
+            byte out0 = 0, out1 = 0;
+            OnUi(() =>
+            {
+                Assert.Equal(0, datas.EditVars[2].Max);
+                out0 = datas.DescriptionSferenVars[0].Actions[0].Output;
+                out1 = datas.DescriptionSferenVars[0].Actions[1].Output;
+                new VarsLoad().LoadDefault();
+                Assert.Empty(datas.DescriptionSferenVars[0].Actions);
+                Click((ToolStripItem)Get(Screen<MaxTool.Moods.UCMoods>(), "ReadMax"));
+            });
+            Until(() => !Form1.progressDialog.Visible);
+            OnUi(() =>
+            {
+                Assert.Empty(boxes);
+                descriptionSferenVar mood = datas.DescriptionSferenVars[0];
+                Assert.Equal("Avond", mood.Name);
+                Assert.Equal(2, mood.Actions.Count);
+                Assert.Contains(mood.Actions, a => a.Address == 1 && a.Output == out0 && a.Action == 1);
+                Assert.Contains(mood.Actions, a => a.Address == 1 && a.Output == out1 && a.Action == 0);
             });
         }
     }

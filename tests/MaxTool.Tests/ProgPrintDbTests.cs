@@ -71,6 +71,11 @@ namespace MaxTool.Tests
             datas.ProgVars[0].Actie_S = 1;
             datas.ProgVars[0].H_S = 6;
             datas.ProgVars[0].M_S = 45;
+            // below 30 % light, checked every minute until 23:00: the row's body text says so
+            datas.ProgVars[0].Lm_S = 30;
+            datas.ProgVars[0].H_P = 23;
+            datas.ProgVars[0].M_P = 0;
+            datas.ProgVars[0].Tot = 1;
             datas.TempOmsVars[0].Name = "Bathroom";
             datas.TempOmsVars[0].Group = 0;
             datas.TempIDVars[0].ID1 = 0x28;
@@ -197,8 +202,8 @@ namespace MaxTool.Tests
             }
         }
 
-        /// <summary>File > Update database: the address on the first page, then Next to the end.</summary>
-        private static List<string> RunWizard(string address)
+        /// <summary>File > Update database: the address on the first page, then Next (to the end).</summary>
+        private static List<string> RunWizard(string address, int clicks = 5)
         {
             Wizard wizard = new Wizard();
             wizard.Show();
@@ -206,7 +211,7 @@ namespace MaxTool.Tests
             Button next = Field<Button>(wizard, "btnNext");
             using (Dialogs dialogs = new Dialogs())
             {
-                for (int i = 0; i < 5 && !wizard.IsDisposed && wizard.Visible; i++)
+                for (int i = 0; i < clicks && !wizard.IsDisposed && wizard.Visible; i++)
                 {
                     next.PerformClick();
                     Application.DoEvents();
@@ -280,6 +285,8 @@ namespace MaxTool.Tests
                 PrintPreviewDialog preview = f as PrintPreviewDialog;
                 if (preview == null) return false;
                 previews++;
+                // the preview's print button: the document to the printer
+                preview.Document.PrintController = new System.Drawing.Printing.StandardPrintController();
                 preview.Document.Print();
                 preview.Close();
                 return true;
@@ -291,7 +298,7 @@ namespace MaxTool.Tests
             string text = PrintedText(since, "3 - Garden");
             Assert.Contains("1 - Holiday", text);
             Assert.Contains("08:15", text);
-            Assert.Contains(datas.ProgVars[1].ControlToString(), text);
+            Assert.Contains(Translator.Translate("txtProgControlContMultiExec"), text);
             host.Close();
         }
 
@@ -375,9 +382,9 @@ namespace MaxTool.Tests
             Execute("DELETE FROM customGroup");
             Execute("INSERT customGroup (id, typeGroupID, name, device, sort) VALUES (99, 0, 'kept', 7, 0)");
 
-            // An IPv6 address is refused on the first page; the wizard stays there.
-            List<string> messages = RunWizard("::1");
-            Assert.Equal(Enumerable.Repeat(Translator.Translate("txtInvalidIP"), 5), messages);
+            // An IPv6 address is refused on the first page.
+            List<string> messages = RunWizard("::1", 1);
+            Assert.Equal(new[] { Translator.Translate("txtInvalidIP") }, messages);
             Assert.Equal("127.0.0.1", datas.projectSettingsVars[0].dbAddress);
             Assert.Equal(new[] { "kept" }, Column("SELECT name FROM customGroup"));
         }

@@ -156,8 +156,7 @@ namespace Dbi.WinControl.List
         {
             if (!node.BodyVisible || string.IsNullOrEmpty(node.Body))
                 return 0;
-            int width = (int)(BodyWidth() * scale);
-            SizeF size = g.MeasureString(node.Body, RowFont(node), Math.Max(width, 1));
+            SizeF size = g.MeasureString(node.Body, RowFont(node));
             return (int)Math.Ceiling(size.Height / scale) + 2;
         }
 
@@ -201,24 +200,35 @@ namespace Dbi.WinControl.List
                 g.FillRectangle(b, r);
         }
 
-        private static StringFormat Format(ContentAlignment align)
+        private static StringAlignment Align(ContentAlignment align)
         {
-            StringFormat sf = new StringFormat(StringFormatFlags.NoWrap);
-            sf.Trimming = StringTrimming.EllipsisCharacter;
-            sf.LineAlignment = StringAlignment.Center;
-            sf.Alignment = StringAlignment.Near;
             if (align == ContentAlignment.MiddleCenter || align == ContentAlignment.TopCenter || align == ContentAlignment.BottomCenter)
-                sf.Alignment = StringAlignment.Center;
+                return StringAlignment.Center;
             if (align == ContentAlignment.MiddleRight || align == ContentAlignment.TopRight || align == ContentAlignment.BottomRight)
-                sf.Alignment = StringAlignment.Far;
-            return sf;
+                return StringAlignment.Far;
+            return StringAlignment.Near;
+        }
+
+        // Draws one line of text in r, vertically centred and cut to its width.
+        private static void DrawText(Graphics g, string text, Font font, Brush brush, RectangleF r, StringAlignment align)
+        {
+            text = text ?? "";
+            SizeF size = g.MeasureString(text, font);
+            while (text.Length > 0 && size.Width > r.Width)
+            {
+                text = text.Substring(0, text.Length - 1);
+                size = g.MeasureString(text, font);
+            }
+            float x = r.X;
+            if (align == StringAlignment.Center) x += (r.Width - size.Width) / 2;
+            if (align == StringAlignment.Far) x += r.Width - size.Width;
+            g.DrawString(text, font, brush, x, r.Y + (r.Height - size.Height) / 2);
         }
 
         // Draws the column headers at (x, y) scaled by scale; returns the height used.
         private int DrawColumnHeaders(Graphics g, int x, int y, float scale)
         {
             int h = (int)(HeaderHeight * scale);
-            using (StringFormat sf = Format(ContentAlignment.MiddleLeft))
             using (Pen pen = new Pen(BorderColor.IsEmpty ? Color.Gray : BorderColor))
             using (Brush fore = new SolidBrush(HeaderForeColor.IsEmpty ? ForeColor : HeaderForeColor))
             {
@@ -229,7 +239,7 @@ namespace Dbi.WinControl.List
                         col.BackColorTo.IsEmpty ? HeaderBackColorTo : col.BackColorTo, HeaderFillType);
                     if (HeaderBorder != Dbi.enumBorderType.None)
                         g.DrawRectangle(pen, r);
-                    g.DrawString(col.Text ?? "", HeaderFont ?? Font, fore, r, sf);
+                    DrawText(g, col.Text, HeaderFont ?? Font, fore, r, StringAlignment.Near);
                     x += r.Width;
                 }
             }
@@ -248,13 +258,12 @@ namespace Dbi.WinControl.List
 
             using (Brush b = new SolidBrush(back))
                 g.FillRectangle(b, x, y, width, h);
-            using (StringFormat sf = Format(ContentAlignment.MiddleLeft))
             using (Brush fb = new SolidBrush(fore))
             {
                 if (node.Header)
                 {
                     string sign = node.Expanded ? "- " : "+ ";
-                    g.DrawString(sign + node.Text, font, fb, new Rectangle(x + 2, y, width - 2, cellHeight), sf);
+                    DrawText(g, sign + node.Text, font, fb, new Rectangle(x + 2, y, width - 2, cellHeight), StringAlignment.Near);
                 }
                 else
                 {
@@ -269,10 +278,10 @@ namespace Dbi.WinControl.List
                         if (!cellFore.IsEmpty && !isSelected)
                         {
                             using (Brush cb = new SolidBrush(cellFore))
-                                g.DrawString(node.GetCellText(c), font, cb, new Rectangle(cx + 2, y, cw - 2, cellHeight), sf);
+                                DrawText(g, node.GetCellText(c), font, cb, new Rectangle(cx + 2, y, cw - 2, cellHeight), StringAlignment.Near);
                         }
                         else
-                            g.DrawString(node.GetCellText(c), font, fb, new Rectangle(cx + 2, y, cw - 2, cellHeight), sf);
+                            DrawText(g, node.GetCellText(c), font, fb, new Rectangle(cx + 2, y, cw - 2, cellHeight), StringAlignment.Near);
                         cx += cw;
                     }
                     if (withBody && node.BodyVisible && !string.IsNullOrEmpty(node.Body))
@@ -280,7 +289,7 @@ namespace Dbi.WinControl.List
                         Rectangle br = new Rectangle(x + (int)(BodyLeft() * scale) + 2, y + cellHeight,
                             (int)(BodyWidth() * scale), h - cellHeight);
                         using (Brush bb = new SolidBrush(BodyForeColor.IsEmpty ? fore : BodyForeColor))
-                            g.DrawString(node.Body, font, bb, br);
+                            DrawText(g, node.Body, font, bb, br, StringAlignment.Near);
                     }
                 }
             }
@@ -319,9 +328,8 @@ namespace Dbi.WinControl.List
             // Title and column headers stay on top of the scrolled rows.
             Rectangle title = new Rectangle(0, 0, ClientSize.Width, TitleHeight);
             Fill(g, title, TitleBackColor, TitleBackColorTo, TitleFillType);
-            using (StringFormat sf = Format(TitleAlign))
             using (Brush fb = new SolidBrush(ForeColor))
-                g.DrawString(TitleText ?? "", TitleFont ?? Font, fb, new Rectangle(4, 0, ClientSize.Width - 8, TitleHeight), sf);
+                DrawText(g, TitleText, TitleFont ?? Font, fb, new Rectangle(4, 0, ClientSize.Width - 8, TitleHeight), Align(TitleAlign));
             using (Brush b = new SolidBrush(BackColor))
                 g.FillRectangle(b, 0, TitleHeight, ClientSize.Width, HeaderHeight);
             DrawColumnHeaders(g, sx, TitleHeight, 1f);
@@ -373,8 +381,12 @@ namespace Dbi.WinControl.List
 
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
+            // The page is drawn in points, so text and lines share one unit on every printer
+            // graphics (Mono places text apart from lines in its default unit).
             Graphics g = e.Graphics;
-            Rectangle m = e.MarginBounds;
+            g.PageUnit = GraphicsUnit.Point;
+            Rectangle b = e.MarginBounds;
+            Rectangle m = Rectangle.Round(new RectangleF(b.X * 0.72f, b.Y * 0.72f, b.Width * 0.72f, b.Height * 0.72f));
             printPage++;
             int y = m.Top;
             // The columns are scaled down when they are wider than the page.
