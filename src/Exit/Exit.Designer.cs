@@ -280,8 +280,9 @@ namespace MaxTool.Exit
             }
         private void btnAfsluiten_Click(object sender, EventArgs e)
         {
-            DialogResult = System.Windows.Forms.DialogResult.OK;
+            // afsluiten first: Mono runs FormClosing as soon as DialogResult is set.
             afsluiten = 1;
+            DialogResult = System.Windows.Forms.DialogResult.OK;
             Close();
         }
         private void Exit_FormClosing(object sender, FormClosingEventArgs e)

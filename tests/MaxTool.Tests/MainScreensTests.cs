@@ -35,6 +35,7 @@ namespace MaxTool.Tests
         private readonly string folder;
         private readonly Queue<DialogResult> answers = new Queue<DialogResult>();
         private readonly List<string> boxes = new List<string>();
+        private readonly List<Exception> failures = new List<Exception>();
         private System.Windows.Forms.Timer watcher;
         private string startLan;
 
@@ -68,7 +69,7 @@ namespace MaxTool.Tests
             WindowsFormsSynchronizationContext.AutoInstall = false;
             ui = new Thread(() =>
             {
-                SynchronizationContext.SetSynchronizationContext(new UiContext(work));
+                SynchronizationContext.SetSynchronizationContext(new UiContext());
                 foreach (Action action in work.GetConsumingEnumerable()) action();
             });
             ui.SetApartmentState(ApartmentState.STA);
@@ -115,18 +116,23 @@ namespace MaxTool.Tests
 
         // ------------------------------------------------------------------ helpers
 
+        /// <summary>
+        /// Posts to the control's own thread (its message queue runs in DoEvents and in modal
+        /// dialogs' loops).
+        /// </summary>
         private class UiContext : SynchronizationContext
         {
-            private readonly System.Collections.Concurrent.BlockingCollection<Action> queue;
+            private readonly Control parking;
 
-            public UiContext(System.Collections.Concurrent.BlockingCollection<Action> queue)
+            public UiContext()
             {
-                this.queue = queue;
+                parking = new Control();
+                parking.CreateControl();
             }
 
             public override void Post(SendOrPostCallback d, object state)
             {
-                queue.Add(() => d(state));
+                parking.BeginInvoke(d, state);
             }
 
             public override SynchronizationContext CreateCopy()
@@ -143,6 +149,7 @@ namespace MaxTool.Tests
                 work.Add(() => { try { action(); } catch (Exception e) { error = e; } done.Set(); });
                 done.WaitOne();
             }
+            if (failures.Count > 0) ExceptionDispatchInfo.Capture(failures[0]).Throw();
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
@@ -182,7 +189,7 @@ namespace MaxTool.Tests
         /// Acts on a dialog once it is shown modally: a timer of the UI thread ticks inside the
         /// dialog's own loop.
         /// </summary>
-        private static void WhenShown<T>(Action<T> act) where T : Form
+        private void WhenShown<T>(Action<T> act) where T : Form
         {
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
             t.Interval = 100;
@@ -192,7 +199,7 @@ namespace MaxTool.Tests
                 if (f == null) return;
                 t.Stop();
                 t.Dispose();
-                act(f);
+                Act(f, () => act(f));
             };
             t.Start();
         }
@@ -200,7 +207,7 @@ namespace MaxTool.Tests
         /// <summary>
         /// The same for a window known by what it shows (the system's file and folder dialogs).
         /// </summary>
-        private static void WhenShownWhere(Func<Form, bool> which, Action<Form> act)
+        private void WhenShownWhere(Func<Form, bool> which, Action<Form> act)
         {
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
             t.Interval = 100;
@@ -210,9 +217,25 @@ namespace MaxTool.Tests
                 if (f == null) return;
                 t.Stop();
                 t.Dispose();
-                act(f);
+                Act(f, () => act(f));
             };
             t.Start();
+        }
+
+        /// <summary>
+        /// A failing step on a dialog is kept for the test and the dialog closed, so nothing hangs.
+        /// </summary>
+        private void Act(Form f, Action act)
+        {
+            try
+            {
+                act();
+            }
+            catch (Exception e)
+            {
+                failures.Add(e);
+                f.Close();
+            }
         }
 
         private static Button ButtonOf(Control c, string text)
@@ -441,6 +464,20 @@ namespace MaxTool.Tests
             typeof(DataGridView).GetMethod("OnCellClick", Any).Invoke(dgv, new object[] { new DataGridViewCellEventArgs(column, row) });
         }
 
+        /// <summary>
+        /// The modules as the user reads them in: the Modules screen's read button.
+        /// </summary>
+        private void ReadModules()
+        {
+            OnUi(() =>
+            {
+                Navigate("navModules");
+                Click((ToolStripItem)Get(Screen<UCConfig>(), "ReadConfigTSButton"));
+            });
+            Until(() => !Form1.progressDialog.Visible);
+            OnUi(() => Assert.Equal(configVar.BoardTypeValues.Relais, datas.UitgangVars[0].Type));
+        }
+
         private System.Collections.IDictionary ControllerMemory()
         {
             return (System.Collections.IDictionary)typeof(Controller).GetField("memory", Any).GetValue(controller);
@@ -560,9 +597,9 @@ namespace MaxTool.Tests
         private static void Pick(UCActionSimple editor, byte address, byte output, byte action)
         {
             MaxTool.Data.Action.ActionExtended wanted = new MaxTool.Data.Action.ActionExtended(address, output, action);
-            ((ComboBox)Get(editor, "cmbGroup")).Text = wanted.GroupToString();
-            ((ComboBox)Get(editor, "cmbOutput")).Text = wanted.OutputToString();
-            ((ComboBox)Get(editor, "cmbAction")).Text = wanted.ActionToString();
+            ((ListControl)Get(editor, "cmbGroup")).Text = wanted.GroupToString();
+            ((ListControl)Get(editor, "cmbOutput")).Text = wanted.OutputToString();
+            ((ListControl)Get(editor, "cmbAction")).Text = wanted.ActionToString();
         }
 
         private System.Collections.IDictionary ControllerStates()
@@ -574,9 +611,9 @@ namespace MaxTool.Tests
         public void ButtonsScannedNamedGivenAnActionWrittenReadBackAndDeleted()
         {
             const string first = "01A1A2A3A4A5A601", second = "01B1B2B3B4B5B602";
+            ReadModules();
             OnUi(() =>
             {
-                Assert.True(new ComConfig().LanReceive());
                 Navigate("navButtons");
                 MaxTool.Buttons.UCDallasButtons screen = Screen<MaxTool.Buttons.UCDallasButtons>();
                 TabControl tabs = (TabControl)Get(screen, "tabButtons");
@@ -661,9 +698,9 @@ namespace MaxTool.Tests
         [Fact]
         public void MoodNamedGivenActionsTestedWrittenAndReadBack()
         {
+            ReadModules();
             OnUi(() =>
             {
-                Assert.True(new ComConfig().LanReceive());
                 Navigate("navMoods");
                 MaxTool.Moods.UCMoods screen = Screen<MaxTool.Moods.UCMoods>();
                 ((TextBox)Get(screen, "tbMoodName")).Text = "Avond";
@@ -725,6 +762,208 @@ namespace MaxTool.Tests
                 Assert.Equal(2, mood.Actions.Count);
                 Assert.Contains(mood.Actions, a => a.Address == 1 && a.Output == out0 && a.Action == 1);
                 Assert.Contains(mood.Actions, a => a.Address == 1 && a.Output == out1 && a.Action == 0);
+            });
+        }
+        // ------------------------------------------------------------------ 5. audio settings
+
+        [Fact]
+        public void AudioSettingsFormEditsZonesSourcesPresetsAndAddressOfTheChosenAudioType()
+        {
+            OnUi(() =>
+            {
+                UCConfig screen = Screen<UCConfig>();
+                ((ComboBox)Get(screen, "comboAudio")).SelectedIndex = (int)datas.AudioTypes.Art24;
+                Button settings = (Button)Get(screen, "btnAudioConfig");
+                Assert.True(settings.Visible);
+                int zones = 0, sources = 0, presetColumns = 0;
+                WhenShown<MaxTool.ArtSound.ArtConfigForm>(f =>
+                {
+                    DataGridView z = (DataGridView)Get(f, "dgvZones"), src = (DataGridView)Get(f, "dgvSources");
+                    zones = z.Rows.Count;
+                    sources = src.Rows.Count;
+                    presetColumns = src.Columns.Count - 2;
+                    ((TextBox)Get(f, "txbIP")).Text = "127.0.0.1";
+                    z.Rows[1].Cells[1].Value = "Keuken";
+                    z.Rows[1].Cells[2].Value = true;
+                    src.Rows[0].Cells[1].Value = "Tuner";
+                    src.Rows[0].Cells[3].Value = "Klara";
+                    src.Rows[1].Cells[1].Value = "";
+                    ((Button)Get(f, "btnOK")).PerformClick();
+                });
+                settings.PerformClick();
+                // Art24: 4 zones, 2 sources with 6 presets.
+                Assert.Equal(4, zones);
+                Assert.Equal(2, sources);
+                Assert.Equal(6, presetColumns);
+                Assert.Equal("127.0.0.1", datas.AudioSettingVars[0].IP);
+                Assert.Equal("Keuken", datas.AudioZoneVars[1].Name);
+                Assert.True(datas.AudioZoneVars[1].Visible);
+                Assert.Equal("Tuner", datas.AudioSourceVars[0].Name);
+                Assert.Equal("Klara", datas.AudioSourceVars[0]._2);
+                Assert.Equal("-", datas.AudioSourceVars[1].Name);
+            });
+        }
+
+        // ------------------------------------------------------------------ 14. send / receive all
+
+        [Fact]
+        public void SendAllThenReceiveAllBringsTheProjectBack()
+        {
+            ReadModules();
+            List<string> sent = null, received = null;
+            OnUi(() =>
+            {
+                datas.GroepTypeVars[0].Name = "Keuken";
+                datas.DescriptionSferenVars[0].Name = "Avond";
+                WhenShown<MaxTool.ComAll.ComAll>(c =>
+                {
+                    DataGridView list = (DataGridView)Get(c, "dgvList");
+                    Func<List<string>> status = () => list.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
+                    ((Button)Get(c, "btnCheckAll")).PerformClick();
+                    ((Button)Get(c, "btnSend")).PerformClick();
+                    System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+                    DateTime end = DateTime.Now.AddSeconds(120);
+                    t.Tick += (s, e) =>
+                    {
+                        if (!c.Enabled && DateTime.Now < end) return;
+                        if (sent == null)
+                        {
+                            sent = status();
+                            datas.GroepTypeVars[0].Name = "-";
+                            datas.DescriptionSferenVars[0].Name = "-";
+                            AnswerMessageBox(DialogResult.Yes);
+                            ((Button)Get(c, "btnReceive")).PerformClick();
+                            return;
+                        }
+                        t.Stop();
+                        received = status();
+                        c.Close();
+                    };
+                    t.Start();
+                });
+                Menu("mnuProjectCom").PerformClick();
+                Assert.NotEmpty(sent);
+                Assert.All(sent, x => Assert.Equal("OK", x));
+                Assert.All(received, x => Assert.Equal("OK", x));
+                Assert.Equal("Keuken", datas.GroepTypeVars[0].Name);
+                Assert.Equal("Avond", datas.DescriptionSferenVars[0].Name);
+                Assert.Equal(configVar.BoardTypeValues.Relais, datas.ConfigVars[0].Type);
+                Assert.False(Form1.progressDialog.Visible);
+                Screen<UCConfig>();
+            });
+        }
+
+        // ------------------------------------------------------------------ 15. import
+
+        private static byte[] Row(string text, int length)
+        {
+            byte[] row = Enumerable.Repeat((byte)' ', length).ToArray();
+            System.Text.Encoding.UTF8.GetBytes(text).CopyTo(row, 0);
+            return row;
+        }
+
+        [Fact]
+        public void ImportFromAnOlderMasterMakesANewProjectFromIt()
+        {
+            // The older master at 60: its installation (modules 1 and 2), group names (the first
+            // row is not a group) and mood names.
+            controller.AddModule(60, 32);
+            byte[] installation = new byte[16];
+            installation[0] = 0x03;
+            controller.WriteMemory(60, 0x3000, installation);
+            controller.WriteMemory(60, 0x1800, Row("groepen", 32).Concat(Row("Beneden", 32)).Concat(Row("Boven", 32)).ToArray());
+            controller.WriteMemory(60, 0x0C00, Row("Avond", 32).Concat(Enumerable.Repeat((byte)0xFF, 32)).ToArray());
+
+            bool stayedOpen = false;
+            OnUi(() => { try { Console.Error.WriteLine("DBG import " + new ComAmbiance().Import(60)); } catch (Exception e) { Console.Error.WriteLine("DBG " + e); } });
+            OnUi(() =>
+            {
+                datas.GroepTypeVars[0].Name = "Oud";
+                // File > New (part of the import) looks for the controller only when set to.
+                datas.SettingsVars[0].autoDetect = 0;
+                WhenShown<ImportAmbiance>(d =>
+                {
+                    Button import = (Button)Get(d, "btnImport");
+                    import.PerformClick();
+                    stayedOpen = d.Visible && d.Enabled;
+                    ((ComboBox)Get(d, "cmbAddress")).SelectedItem = 60;
+                    import.PerformClick();
+                });
+                Menu("mnuImportAmbiancePro").PerformClick();
+                Assert.True(stayedOpen);
+                Assert.Empty(boxes);
+                Assert.False(Form1.progressDialog.Visible);
+                Assert.Equal("Beneden", datas.GroepTypeVars[0].Name);
+                Assert.Equal("Boven", datas.GroepTypeVars[1].Name);
+                Assert.Equal("-", datas.GroepTypeVars[2].Name);
+                Assert.Equal("Avond", datas.DescriptionSferenVars[0].Name);
+                Assert.Equal(configVar.BoardTypeValues.Relais, datas.ConfigVars[0].Type);
+                Assert.Equal(configVar.BoardTypeValues.Dimmer, datas.ConfigVars[1].Type);
+                Assert.Equal(1, datas.EditVars[0].File);
+                DataGridView dgv = (DataGridView)Get(Screen<UCConfig>(), "dgvConfigModules");
+                Assert.Contains("1", Addresses(dgv));
+                Assert.Contains("2", Addresses(dgv));
+            });
+        }
+
+        // ------------------------------------------------------------------ 19. descriptions, about
+
+        [Fact]
+        public void GroupNamesEditedAnEmptyNameBecomesADashAndAboutShowsTheVersion()
+        {
+            OnUi(() =>
+            {
+                WhenShown<Omschrijving>(o =>
+                {
+                    DataGridView dgv = o.dgvOmschrijving;
+                    Application.DoEvents();
+                    MethodInfo endEdit = typeof(DataGridView).GetMethod("OnCellEndEdit", Any);
+                    dgv.Rows[0].Cells[1].Value = "Keuken";
+                    endEdit.Invoke(dgv, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                    dgv.Rows[1].Cells[1].Value = " ";
+                    endEdit.Invoke(dgv, new object[] { new DataGridViewCellEventArgs(1, 1) });
+                    Assert.Equal("-", dgv.Rows[1].Cells[1].Value);
+                    ((Button)Get(o, "btnClose")).PerformClick();
+                });
+                Click((ToolStripItem)Get(Screen<UCConfig>(), "btnGroups"));
+                Assert.Equal("Keuken", datas.GroepTypeVars[0].Name);
+                Assert.Equal("-", datas.GroepTypeVars[1].Name);
+                Assert.Equal(1, datas.EditVars[0].File);
+
+                string shown = null;
+                WhenShown<About>(a =>
+                {
+                    shown = ((Label)Get(a, "lblProduct")).Text;
+                    ((Button)Get(a, "btnOK")).PerformClick();
+                });
+                Menu("mnuAbout").PerformClick();
+                Assert.Equal(form.Text, shown);
+                Assert.StartsWith("Welvarel Evolution PRO 1.", shown);
+            });
+        }
+
+        // ------------------------------------------------------------------ 20. exit
+
+        [Fact]
+        public void ClosingWithUnsentWorkListsItAndClosesOnlyWhenConfirmed()
+        {
+            OnUi(() =>
+            {
+                datas.EditVars[(int)loadEditVars.EditVarsTypes.Sferen].Max = 1;
+                datas.EditVars[(int)loadEditVars.EditVarsTypes.StatusLeds].Max = 1;
+                List<string> listed = null;
+                WhenShown<MaxTool.Exit.Exit>(x =>
+                {
+                    listed = x.dgvOverzicht.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[0].Value)).ToList();
+                    x.Close();
+                });
+                form.Close();
+                Assert.Equal(new[] { Translator.Translate("txtMoods"), Translator.Translate("txtStatusLeds") }, listed);
+                Assert.True(form.Visible);
+
+                WhenShown<MaxTool.Exit.Exit>(x => ((Button)Get(x, "btnAfsluiten")).PerformClick());
+                form.Close();
+                Assert.False(form.Visible);
             });
         }
     }

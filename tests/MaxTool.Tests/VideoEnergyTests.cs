@@ -208,8 +208,7 @@ namespace MaxTool.Tests
                 Label now = Child<Label>(tile, "lblNow");
                 PictureBox chart = Child<PictureBox>(tile, "picChart");
 
-                Assert.True(Wait(() => now.Text != "-- W"), "no power shown");
-                Assert.Equal(energy.LastPower + " W", now.Text);
+                Assert.True(Wait(() => energy.LastPower != 0 && now.Text == energy.LastPower + " W"), "no power shown");
                 Assert.NotNull(chart.Image);
                 // The area under the curve is drawn in the text colour, scaled so that the highest value
                 // reaches (near) the top; every value is above the base load, so the bottom is filled across.
