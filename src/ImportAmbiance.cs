@@ -140,6 +140,7 @@ namespace MaxTool
                             Form1.ResetOngebruikteAdressen();
                             Form1.ReceiveResult((bool)args.Result, (int)loadEditVars.EditVarsTypes.Config);
                             Globals.glForm1.GoToStartScreen();
+                            this.Enabled = true;
                             Close();
                         });
 

@@ -875,12 +875,11 @@ namespace MaxTool.Tests
             controller.WriteMemory(60, 0x0C00, Row("Avond", 32).Concat(Enumerable.Repeat((byte)0xFF, 32)).ToArray());
 
             bool stayedOpen = false;
-            OnUi(() => { try { Console.Error.WriteLine("DBG import " + new ComAmbiance().Import(60)); } catch (Exception e) { Console.Error.WriteLine("DBG " + e); } });
             OnUi(() =>
             {
                 datas.GroepTypeVars[0].Name = "Oud";
-                // File > New (part of the import) looks for the controller only when set to.
-                datas.SettingsVars[0].autoDetect = 0;
+                // File > New (part of the import) finds the controller again by discovery.
+                Assert.Equal(1, datas.SettingsVars[0].autoDetect);
                 WhenShown<ImportAmbiance>(d =>
                 {
                     Button import = (Button)Get(d, "btnImport");

@@ -30,6 +30,7 @@ namespace MaxTool.Tests
         private readonly int port;
         private readonly List<Form> hosts = new List<Form>();
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        private readonly UiThread ui = new UiThread();
 
         public OtherScreensTests()
         {
@@ -78,6 +79,7 @@ namespace MaxTool.Tests
         {
             foreach (Form f in hosts) f.Dispose();
             controller.Stop();
+            ui.Dispose();
         }
 
         private static object Get(object o, string name)
