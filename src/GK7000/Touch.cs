@@ -150,8 +150,9 @@ namespace GK7000
                 System.Windows.Forms.MessageBox.Show("Error while loading XML setup files. Please check your configuration.");
                 Close();
             }
-            // The language from setup.xml, before the first text is translated.
-            MaxTool.Classes.Translator.SetLanguage(datas.Settings.taal);
+            // The language from setup.xml (Config's numbers: 3 English, 4 Spanish, 5 Polish), as
+            // the translator numbers it, before the first text is translated.
+            MaxTool.Classes.Translator.SetLanguage(datas.Settings.taal == 3 ? 4 : datas.Settings.taal == 4 ? 5 : datas.Settings.taal == 5 ? 7 : datas.Settings.taal);
 
             StartConnection();
             // Overrides the designer value of 2000 ms.
@@ -1089,8 +1090,8 @@ namespace GK7000
             plattegrond.Size = new Size(this.Width,this.Height);
             plattegrond.Location = new Point(0,0);
             plattegrond.Enabled = true;
-            plattegrond.BringToFront();
             panTouch.Controls.Add(plattegrond);
+            plattegrond.BringToFront();
         }
 
         public static void TriggerUserControls(actionVar action)

@@ -277,24 +277,10 @@ namespace MaxTool.Tests
             Assert.Equal(255, (int)datas.ProgVars[2].Nr);
             Assert.Equal("08:15", list.Items[1].Nodes[0].GetCellText(3));
 
-            // Print: the preview opens; its document goes to the printer as its print button does
-            int previews = 0;
+            // Print: the print dialog is answered with OK; the list goes to the printer
             DateTime since = DateTime.Now.AddSeconds(-2);
-            using (new Dialogs(f =>
-            {
-                PrintPreviewDialog preview = f as PrintPreviewDialog;
-                if (preview == null) return false;
-                previews++;
-                // the preview's print button: the document to the printer
-                preview.Document.PrintController = new System.Drawing.Printing.StandardPrintController();
-                preview.Document.Print();
-                preview.Close();
-                return true;
-            }))
-            {
+            using (new Dialogs())
                 Field<ToolStripButton>(uc, "PrintProgTSButton").PerformClick();
-            }
-            Assert.Equal(1, previews);
             string text = PrintedText(since, "3 - Garden");
             Assert.Contains("1 - Holiday", text);
             Assert.Contains("08:15", text);

@@ -122,7 +122,7 @@ namespace MaxTool.Tests
         private void WriteSetup(int password, string protect)
         {
             File.WriteAllText(Path.Combine(folder, "setup.xml"), "<?xml version=\"1.0\"?>\n<Setup><ipAdres>127.0.0.1</ipAdres><ipPoort>" + port
-                + "</ipPoort><taal>4</taal><layoutColor>1</layoutColor><demo>False</demo><configpath></configpath><audiopath></audiopath>"
+                + "</ipPoort><taal>3</taal><layoutColor>1</layoutColor><demo>False</demo><configpath></configpath><audiopath></audiopath>"
                 + "<updateInterval>1</updateInterval><imagespath></imagespath><password>" + password + "</password><protect>" + protect + "</protect></Setup>\n");
         }
 
@@ -354,13 +354,16 @@ namespace MaxTool.Tests
         }
 
         [Fact]
-        public void GroundPlanOpensWithItsItemsAndATemperatureItemOpensItsZone()
+        public void GroundPlanOpensInFrontWithItsItemsAndTheirPopupsShowTheirStatus()
         {
             Start();
             OnUi(() =>
             {
                 ((Button)Text(Tiles<UCKlok>().First(), "⌂")).PerformClick();
                 UCPlattegrond plan = All(touch).OfType<UCPlattegrond>().First(p => p.Visible);
+                // The plan lies in front of the page's tiles.
+                UCDimmer tile = Tiles<UCDimmer>().First();
+                Assert.Same(plan, tile.Parent.GetChildAtPoint(tile.Location + new System.Drawing.Size(5, 5)));
                 List<Button> items = plan.Controls.OfType<Button>().Where(b => b.Tag is int).ToList();
                 Assert.Equal(4, items.Count);
                 typeof(UCPlattegrond).GetMethod("button_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -368,6 +371,13 @@ namespace MaxTool.Tests
                 UCTemp popup = plan.Controls.OfType<UCTemp>().First();
                 Assert.True(popup.groundPlan);
                 Assert.True(Wait(() => All(popup).Any(c => c.Text == "20,5°C")));
+
+                // An audio item's popup shows what the status poll brings.
+                typeof(UCPlattegrond).GetMethod("button_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(plan, new object[] { items[3], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                UCAudioPopup audio = plan.Controls.OfType<UCAudioPopup>().First();
+                controller.AudioZones[0].Volume = 65;
+                Assert.True(Wait(() => All(audio).Any(c => c.Text == "Volume 65")));
             });
         }
 
@@ -421,7 +431,7 @@ namespace MaxTool.Tests
         }
 
         [Fact]
-        public void SettingsDialogSavesSetupXml()
+        public void SettingsDialogSavesSetupXmlAndItsLanguageAtTheNextStart()
         {
             Start();
             OnUi(() =>
@@ -429,6 +439,7 @@ namespace MaxTool.Tests
                 WhenShown<Config>(c =>
                 {
                     ((TextBox)c.Controls.Find("txbPassword", true)[0]).Text = "4321";
+                    ((RadioButton)c.Controls.Find("rdbEnglish", true)[0]).Checked = true;
                     ((Button)c.Controls.Find("btnOK", true)[0]).PerformClick();
                 });
                 ((Button)Text(Tiles<UCKlok>().First(), "Settings")).PerformClick();
@@ -438,6 +449,11 @@ namespace MaxTool.Tests
                 // The page is drawn again after the dialog.
                 Assert.True(Wait(() => Tiles<UCKnoppen>().Any()));
             });
+
+            // The dialog's English is the translator's English at the next start.
+            OnUi(() => { touch.DisableAllTimers(); touch.Dispose(); });
+            Start();
+            OnUi(() => Assert.Equal("en", Thread.CurrentThread.CurrentUICulture.Name));
         }
     }
 }

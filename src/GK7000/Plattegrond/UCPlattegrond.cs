@@ -316,6 +316,14 @@ namespace GK7000.Plattegrond
 			// A value other than 0 or 1 leaves the icon as it was.
 			if (actions[id].statusAudio.onOff == 0) //uit
 			{ buttons[id].Image = new Bitmap(datas.a.GetManifestResourceStream("MaxTool.GK7000User.Resources.SoundOffButton.png")); }
+
+			if (currentWidgetId == id) //widget visible
+			{
+				if (audioWidget != null)
+				{
+					audioWidget.Update(actions[id]);
+				}
+			}
 		}
 
 		private void tmrRelDimStatus_Tick(object sender, EventArgs e)

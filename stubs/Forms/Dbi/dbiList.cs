@@ -2,7 +2,7 @@
 // node, page-settings and event types), which cannot be had. Written from what UCProg and
 // UCProg.Designer use: it draws a title, the column headers, the group rows with their rows and
 // each row's body text, raises FirstDraw and NodeDoubleClick, and prints the list through a
-// PrintDocument shown in a print preview.
+// PrintDocument on the printer chosen in a print dialog.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -100,7 +100,7 @@ namespace Dbi.WinControl.List
             Invalidate();
         }
 
-        /// <summary>Prints the group rows and their rows, page by page, shown in a print preview.</summary>
+        /// <summary>Prints the group rows and their rows, page by page, on the printer chosen in a print dialog.</summary>
         public void Print()
         {
             PrintDocument doc = new PrintDocument();
@@ -113,10 +113,12 @@ namespace Dbi.WinControl.List
             doc.BeginPrint += (s, e) => { printRows = VisibleRows(); printRow = 0; printPage = 0; };
             doc.PrintPage += PrintPage;
 
-            using (PrintPreviewDialog preview = new PrintPreviewDialog())
+            // As the project's grid printing does: a print dialog, then the document to its printer.
+            using (PrintDialog dialog = new PrintDialog())
             {
-                preview.Document = doc;
-                preview.ShowDialog(this.FindForm());
+                dialog.Document = doc;
+                if (dialog.ShowDialog(this.FindForm()) == DialogResult.OK)
+                    doc.Print();
             }
         }
 
