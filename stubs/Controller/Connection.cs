@@ -33,6 +33,16 @@ namespace ControllerStandIn
 
         internal bool IsClosed { get { return closed; } }
 
+        /// <summary>Bytes received and not yet handled.</summary>
+        internal bool HasPending
+        {
+            get
+            {
+                try { return !closed && (buffer.Count > 0 || socket.Available > 0); }
+                catch (ObjectDisposedException) { return false; }
+            }
+        }
+
         internal void Close()
         {
             closed = true;

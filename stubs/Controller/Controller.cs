@@ -211,6 +211,16 @@ namespace ControllerStandIn
                 {
                     return;
                 }
+                // As a device takes frames in the order they come, what the clients already
+                // connected have sent is handled (for up to a second) before a new client's.
+                for (int i = 0; i < 200; i++)
+                {
+                    lock (sync)
+                    {
+                        if (!connections.Any(o => o.HasPending)) break;
+                    }
+                    Thread.Sleep(5);
+                }
                 Connection c = new Connection(this, s);
                 lock (sync)
                 {
