@@ -122,7 +122,7 @@ namespace MaxTool.Broadcast
                     IPAddress ip;
                     try
                     {
-                        ip = new IPAddress(table[index].dwAddr);
+                        ip = new IPAddress((long)(uint)table[index].dwAddr);
                         ipMac.IP = ip.ToString();
                     }
                     catch
