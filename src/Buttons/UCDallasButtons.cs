@@ -638,6 +638,8 @@ namespace MaxTool.Buttons
 
         private void dgvOverzicht_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex == -1)
+                return;
             VulDetail(e.RowIndex);
         }
 
@@ -928,7 +930,27 @@ namespace MaxTool.Buttons
                     // is about three seconds, while the Delete form is shown.
                     tmrWisTeller = 0; tmrWis.Enabled = true;
 
-                    Rangschikken();
+                    if (activeModule == 100)
+                    {
+                        // The All list mixes modules, so each module list is compacted on its own.
+                        activeButtons = datas.DallasButtonVars;
+                        Rangschikken();
+                        for (int m = 0; m < datas.MaxNumberOfModules; m++)
+                        {
+                            if (datas.ConfigVars[m].Adres != 255)
+                            {
+                                activeButtons = datas.ConfigVars[m].Buttons;
+                                Rangschikken();
+                            }
+                        }
+                        refreshAllButtons = true;
+                        LoadAllButtons();
+                        activeButtons = allButtons;
+                    }
+                    else
+                    {
+                        Rangschikken();
+                    }
                 }
             }
         }
@@ -1083,6 +1105,7 @@ namespace MaxTool.Buttons
                     activeButtons.Insert(hti.RowIndex, button);
 
                     Rangschikken();
+                    CreateTable();
                     VulGegevens();
                 }
             }
@@ -1117,11 +1140,11 @@ namespace MaxTool.Buttons
                 // Case-insensitive substring match over the name and both pairs of action columns.
                 // An empty search text selects nothing. The first match is scrolled to the top and
                 // the count is shown.
-                if (tbSearch.Text != "" && (dgvOverzicht.Rows[i].Cells[(int)dgvButtonColumns.Buttonname].Value.ToString().ToLower().Contains(tbSearch.Text.ToLower()) ||
-                    dgvOverzicht.Rows[i].Cells[(int)dgvButtonColumns.Name].Value.ToString().ToLower().Contains(tbSearch.Text.ToLower()) ||
-                    dgvOverzicht.Rows[i].Cells[(int)dgvButtonColumns.Action].Value.ToString().ToLower().Contains(tbSearch.Text.ToLower()) ||
-                    dgvOverzicht.Rows[i].Cells[(int)dgvButtonColumns.Name2].Value.ToString().ToLower().Contains(tbSearch.Text.ToLower()) ||
-                    dgvOverzicht.Rows[i].Cells[(int)dgvButtonColumns.Action2].Value.ToString().ToLower().Contains(tbSearch.Text.ToLower())))
+                if (tbSearch.Text != "" && (Convert.ToString(dgvOverzicht.Rows[i].Cells[(int)dgvButtonColumns.Buttonname].Value).ToLower().Contains(tbSearch.Text.ToLower()) ||
+                    Convert.ToString(dgvOverzicht.Rows[i].Cells[(int)dgvButtonColumns.Name].Value).ToLower().Contains(tbSearch.Text.ToLower()) ||
+                    Convert.ToString(dgvOverzicht.Rows[i].Cells[(int)dgvButtonColumns.Action].Value).ToLower().Contains(tbSearch.Text.ToLower()) ||
+                    Convert.ToString(dgvOverzicht.Rows[i].Cells[(int)dgvButtonColumns.Name2].Value).ToLower().Contains(tbSearch.Text.ToLower()) ||
+                    Convert.ToString(dgvOverzicht.Rows[i].Cells[(int)dgvButtonColumns.Action2].Value).ToLower().Contains(tbSearch.Text.ToLower())))
                 {
                     if (rows == 0)
                     {
