@@ -215,8 +215,8 @@ namespace MaxTool.Com
                         else
                             datas.StatusLedVars[j].Name = datas.StatusLedVars[j].Name + Convert.ToChar(LanInput[i2]);
                     }
-                    // Only the characters from the first packet are trimmed. The second packet's
-                    // characters are appended untrimmed.
+                    // The characters from the first packet are trimmed here. The full name is
+                    // trimmed again once the second packet's characters are appended.
                     datas.StatusLedVars[j].Name = datas.StatusLedVars[j].Name.Trim();
                 }
                 else
@@ -247,6 +247,8 @@ namespace MaxTool.Com
                     }
 
 
+
+                    datas.StatusLedVars[j].Name = datas.StatusLedVars[j].Name.Trim();
 
                     // An empty name is shown as "-".
                     if(datas.StatusLedVars[j].Name == "")
