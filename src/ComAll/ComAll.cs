@@ -100,6 +100,11 @@ namespace MaxTool.ComAll
 
         }
 
+        private void SetStatus(Int32 n, String text)
+        {
+            dgvList.Invoke((MethodInvoker)delegate { dgvList.Rows[n].Cells[2].Value = text; });
+        }
+
         private void btnSend_Click(object sender, EventArgs e)
         {
             storeCheckedList();
@@ -124,7 +129,7 @@ namespace MaxTool.ComAll
                     {
                         if (allVar.AllVars[n].on)
                         {
-                            dgvList.Rows[n].Cells[2].Value = Translator.Translate("txtExport") + " ...";
+                            SetStatus(n, Translator.Translate("txtExport") + " ...");
 
                             // Write codes are upper case and read codes are lower case. String ==
                             // compares ordinally and case-sensitively, so "A0" never matches "a0".
@@ -137,7 +142,7 @@ namespace MaxTool.ComAll
                                 result = Groep.LanSendAll();
                                 Groep = null;
                                 ComConfig Config = new ComConfig();
-                                result = Config.LanSend();
+                                result = Config.LanSend() && result;
                                 Config = null;
                             }
                             if (allVar.AllVars[n].codeWrite == "D4")
@@ -153,7 +158,7 @@ namespace MaxTool.ComAll
                                 result = Benaming.LanSend();
                                 Benaming = null;
                                 ComSferen Sferen = new ComSferen();
-                                result = Sferen.LanSend();
+                                result = Sferen.LanSend() && result;
                                 Sferen = null;
                             }
                             if (allVar.AllVars[n].codeWrite == "P0")
@@ -163,7 +168,7 @@ namespace MaxTool.ComAll
                                 result = benaming.LanSend();
                                 benaming = null;
                                 ComProg Programma = new ComProg();
-                                result = Programma.LanSend();
+                                result = Programma.LanSend() && result;
                                 Programma = null;
                             }
                             if (allVar.AllVars[n].codeWrite == "T2")
@@ -179,7 +184,7 @@ namespace MaxTool.ComAll
                                 result = benaming.LanSend();
                                 benaming = null;
                                 ComMaxTempSferen sferen = new ComMaxTempSferen();
-                                result = sferen.LanSend();
+                                result = sferen.LanSend() && result;
                                 sferen = null;
                             }
                             if (allVar.AllVars[n].codeWrite == "L5")
@@ -200,11 +205,11 @@ namespace MaxTool.ComAll
 
                             if (result)
                             {
-                                dgvList.Rows[n].Cells[2].Value = "OK";
+                                SetStatus(n, "OK");
                             }
                             else
                             {
-                                dgvList.Rows[n].Cells[2].Value = Translator.Translate("txtError");
+                                SetStatus(n, Translator.Translate("txtError"));
                             }
                             // Waits one second after each exported category before the next one.
                             // Import has no such pause.
@@ -250,7 +255,7 @@ namespace MaxTool.ComAll
                         {
                             if (allVar.AllVars[n].on)
                             {
-                                dgvList.Rows[n].Cells[2].Value = Translator.Translate("txtImport") + "...";
+                                SetStatus(n, Translator.Translate("txtImport") + "...");
 
                                 if (allVar.AllVars[n].codeRead == "a0")
                                 {
@@ -286,7 +291,7 @@ namespace MaxTool.ComAll
                                     result = Benamingen.LanReceive();
                                     Benamingen = null;
                                     ComSferen Sferen = new ComSferen();
-                                    result = Sferen.LanReceive();
+                                    result = Sferen.LanReceive() && result;
                                     Sferen = null;
                                 }
                                 if (allVar.AllVars[n].codeRead == "p0")
@@ -296,7 +301,7 @@ namespace MaxTool.ComAll
                                     result = benaming.LanReceive();
                                     benaming = null;
                                     ComProg Programma = new ComProg();
-                                    result = Programma.LanReceive();
+                                    result = Programma.LanReceive() && result;
                                     Programma = null;
                                 }
                                 if (allVar.AllVars[n].codeRead == "t2")
@@ -312,7 +317,7 @@ namespace MaxTool.ComAll
                                     result = benaming.LanReceive();
                                     benaming = null;
                                     ComMaxTempSferen Sferen = new ComMaxTempSferen();
-                                    result = Sferen.LanReceive();
+                                    result = Sferen.LanReceive() && result;
                                     Sferen = null;
                                 }
                                 if (allVar.AllVars[n].codeRead == "l5")
@@ -333,11 +338,11 @@ namespace MaxTool.ComAll
 
                                 if (result)
                                 {
-                                    dgvList.Rows[n].Cells[2].Value = "OK";
+                                    SetStatus(n, "OK");
                                 }
                                 else
                                 {
-                                    dgvList.Rows[n].Cells[2].Value = Translator.Translate("txtError");
+                                    SetStatus(n, Translator.Translate("txtError"));
                                 }
                             }
                         }
