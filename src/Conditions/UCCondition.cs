@@ -657,6 +657,7 @@ namespace MaxTool.Conditions
             {
                 if (currentComboGroup.Text == Classes.Translator.Translate("txtRegime"))
                 {
+                    currentComboOutput.Sorted = false;
                     for (byte i = 0; i < datas.TempRegimeVars.Count; ++i)
                     {
                         currentComboOutput.Items.Add(datas.TempRegimeVars[i].Name);
