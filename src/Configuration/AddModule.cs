@@ -164,13 +164,21 @@ namespace MaxTool.Configuration
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            int address = Convert.ToInt16(cmbAddress.Text);
+            int address;
+            if (!int.TryParse(cmbAddress.Text, out address) || address < 1 || address > datas.MaxNumberOfModules)
+            {
+                return;
+            }
             // Undoes the 1-based numbering from SetValues: address 1 is slot 0.
             configVar configData = datas.ConfigVars[address - 1];
 
+            // Nothing is written until a type is selected, so Adres and Type are always set together.
+            if (cmbType.SelectedIndex < 0)
+            {
+                return;
+            }
+
             configData.Adres = (byte)address;
-            // If no type is selected (index -1), no case matches, so Adres is written but Type
-            // keeps its earlier value.
             switch (cmbType.SelectedIndex)
             {
                 case 0:
