@@ -108,10 +108,12 @@ namespace MaxTool.Configuration
             }
             catch
             {
-                // Resets the levels and clears both checkboxes. Unchecking runs
+                // Resets the levels and clears both checkboxes, then runs
                 // DisplaySoftStart/DisplaySoftStop, which zero the soft start and soft stop
                 // values.
-                btnReset.PerformClick();
+                btnReset_Click(btnReset, EventArgs.Empty);
+                DisplaySoftStart();
+                DisplaySoftStop();
             }
 
             CalculateValues();
