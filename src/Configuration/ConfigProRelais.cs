@@ -143,6 +143,18 @@ namespace MaxTool.Configuration
 
             if (this.cmbLock1.SelectedIndex != -1)
             {
+                if (this.OutputVar.Locks != 0 && this.OutputVar.Locks != this.cmbLock1.SelectedIndex + 1)
+                {
+                    // The first lock moved to another output, so the mirror on the old one is removed.
+                    var oldvar = datas.UitgangVars[((Address - 1) * 12) + this.OutputVar.Locks - 1];
+                    if (oldvar.Locks == Output + 1)
+                    {
+                        oldvar.Locks = 0;
+                        oldvar.OnAction = null;
+                    }
+                    else if (oldvar.Locks2 == Output + 1)
+                        oldvar.Locks2 = 0;
+                }
                 lockvar = datas.UitgangVars[((Address - 1) * 12) + this.cmbLock1.SelectedIndex];
                 // The lock is mirrored on the chosen output. If both of its slots are already
                 // used, slot 1 is overwritten.
