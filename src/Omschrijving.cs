@@ -100,6 +100,7 @@ namespace MaxTool
 
         private void dgvOmschrijving_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            e.Control.KeyPress -= Control_KeyPress;
             e.Control.KeyPress += Control_KeyPress;
         }
 

@@ -648,6 +648,7 @@ namespace MaxTool.Buttons
             TextBox tb = e.Control as TextBox;
             if (tb != null)
             {
+                tb.TextChanged -= new EventHandler(txb_TextChanged);
                 tb.TextChanged += new EventHandler(txb_TextChanged);
             }
         }

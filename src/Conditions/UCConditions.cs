@@ -453,6 +453,7 @@ namespace MaxTool.Conditions
             {
                 // Each keystroke in the Name cell is copied into ConditionVars at once, not only
                 // when the cell edit is committed.
+                textBox.TextChanged -= txb_TextChanged;
                 textBox.TextChanged += txb_TextChanged;
             }
         }

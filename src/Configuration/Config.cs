@@ -456,7 +456,8 @@ namespace MaxTool.Configuration
 
         private void dgvConfigModule_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            
+            // Row header clicks have ColumnIndex -1 and must return before Columns is indexed.
+            if (e.ColumnIndex == -1) return;
             // The grid row index is sent as the output number. Type 2 sends 30 and 99 where other
             // types send 1 and 0.
             if ((e.RowIndex != -1 && (dgvConfigModule.Columns[e.ColumnIndex].Name == "on" || dgvConfigModule.Columns[e.ColumnIndex].Name == "off")))
@@ -527,13 +528,17 @@ namespace MaxTool.Configuration
 
             if (cmb != null)
             {
+                cmb.SelectionChangeCommitted -=
+                    new EventHandler(cmb_SelectionChangeCommitted);
                 cmb.SelectionChangeCommitted +=
                     new EventHandler(cmb_SelectionChangeCommitted);
             }
 
             if (txb != null)
             {
+                txb.TextChanged -= new EventHandler(txb_TextChanged);
                 txb.TextChanged += new EventHandler(txb_TextChanged);
+                txb.LostFocus -= new EventHandler(txb_LostFocus);
                 txb.LostFocus += new EventHandler(txb_LostFocus);
             }
         }

@@ -668,13 +668,17 @@ namespace MaxTool.Configuration
             if (cmb != null)
             {
                 // Add the event handler.  
+                cmb.SelectionChangeCommitted -= new EventHandler(this.cmb_SelectionChangeCommitted);
                 cmb.SelectionChangeCommitted += new EventHandler(this.cmb_SelectionChangeCommitted);
+                cmb.DropDownClosed -= new EventHandler(this.cmb_DropDownClosed);
                 cmb.DropDownClosed += new EventHandler(this.cmb_DropDownClosed);
             }
             if (tb != null)
             {
                 // Add the event handler.  
+                tb.TextChanged -= new EventHandler(this.txb_TextChanged);
                 tb.TextChanged += new EventHandler(this.txb_TextChanged);
+                tb.LostFocus -= new EventHandler(this.txb_LostFocus);
                 tb.LostFocus += new EventHandler(this.txb_LostFocus);
             }
         }
@@ -986,10 +990,11 @@ namespace MaxTool.Configuration
 
         private void tbNTPSyncIP_TextChanged(object sender, EventArgs e)
         {
-            datas.projectSettingsVars[0].NTPIP[0] = Convert.ToInt16(tbNTPSyncIP0.Text);
-            datas.projectSettingsVars[0].NTPIP[1] = Convert.ToInt16(tbNTPSyncIP1.Text);
-            datas.projectSettingsVars[0].NTPIP[2] = Convert.ToInt16(tbNTPSyncIP2.Text);
-            datas.projectSettingsVars[0].NTPIP[3] = Convert.ToInt16(tbNTPSyncIP3.Text);
+            short v;
+            if (short.TryParse(tbNTPSyncIP0.Text, out v)) datas.projectSettingsVars[0].NTPIP[0] = v;
+            if (short.TryParse(tbNTPSyncIP1.Text, out v)) datas.projectSettingsVars[0].NTPIP[1] = v;
+            if (short.TryParse(tbNTPSyncIP2.Text, out v)) datas.projectSettingsVars[0].NTPIP[2] = v;
+            if (short.TryParse(tbNTPSyncIP3.Text, out v)) datas.projectSettingsVars[0].NTPIP[3] = v;
         }
 
         private void tsAddModule_Click(object sender, EventArgs e)
