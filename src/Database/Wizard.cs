@@ -1488,7 +1488,11 @@ namespace MaxTool.Database
                     List<typeGroupVar> tgVar = TypeGroupDB.DeleteUnusedGroups(DBTypeGroupVars, DBCustomGroupVars);
                     TypeGroupDB.AddTypeGroup(tgVar);
                     ItemsDB.AddItems(DBItemsVars);
-                    fillAudio();
+                    if (fillAudio() == false)
+                    {
+                        MessageBox.Show("Audio data could not be written to the database.", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        break;
+                    }
                     wizardCode = "";
                     MessageBox.Show("Database successfully updated.", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.Close();
