@@ -37,6 +37,7 @@ namespace MaxTool
         private VarsLoad varsloadform = new VarsLoad();
         //frames
         private Edit Editform = new Edit();
+        private UserControl currentUserControl = null;
 
         public Form1()
         {
@@ -120,10 +121,9 @@ namespace MaxTool
             Translator.SetLanguage(datas.SettingsVars[0].taal);
             varsloadform.LoadDefault();
             SetTaal(datas.SettingsVars[0].taal);
-            // The return value is ignored. The check closes the form itself when it finds a
-            // conflict.
-            IsApplicationAlreadyRunning("Welvarel Evolution PRO");
-            IsApplicationAlreadyRunning("PROTouch");
+            // The check closes the form itself when it finds a conflict, and loading stops there.
+            if (IsApplicationAlreadyRunning("Welvarel Evolution PRO")) return;
+            if (IsApplicationAlreadyRunning("PROTouch")) return;
             AutoSaveColor();
             version = Assembly.GetExecutingAssembly().GetName().Version.Major.ToString() + "." + Assembly.GetExecutingAssembly().GetName().Version.Minor.ToString() + "." + Assembly.GetExecutingAssembly().GetName().Version.Build.ToString();
 
@@ -1076,6 +1076,12 @@ namespace MaxTool
             }
             if (userControl != null)    
             { 
+                if (currentUserControl != null)
+                {
+                    this.Controls.Remove(currentUserControl);
+                    currentUserControl.Dispose();
+                }
+                currentUserControl = userControl;
                 userControl.Show();
                 userControl.Dock = DockStyle.Fill;
                 this.Controls.Add(userControl);
