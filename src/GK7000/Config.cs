@@ -108,10 +108,10 @@ namespace GK7000
         {
             try
             {
-                datas.Settings.ipAddress = txbIPAdres.Text;
-                // Throws on an empty, non-numeric or above-65535 port; the catch below swallows it
-                // and the dialog stays open.
+                // Throws on an empty, non-numeric or above-65535 port; the catch below shows the
+                // error and the dialog stays open.
                 datas.Settings.ipPort = Convert.ToUInt16(txbIPPort.Text);
+                datas.Settings.ipAddress = txbIPAdres.Text;
                 
 
                 
@@ -146,8 +146,9 @@ namespace GK7000
                 DialogResult = System.Windows.Forms.DialogResult.OK;
                 Close();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -173,9 +174,21 @@ namespace GK7000
             {
                 String naamBron = fileDialog.FileName;
                 String naamBestemming = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\CANMaxTool\configGK.xml";
-                // This copy has no try, so if it fails the handler stops before the path and
+                // If this copy fails, the error is shown and the handler stops before the path and
                 // companion files below are touched.
-                System.IO.File.Copy(naamBron, naamBestemming, true);
+                try
+                {
+                    if (!String.Equals(Path.GetFullPath(naamBron), Path.GetFullPath(naamBestemming), StringComparison.OrdinalIgnoreCase))
+                    {
+                        Directory.CreateDirectory(Path.GetDirectoryName(naamBestemming));
+                        System.IO.File.Copy(naamBron, naamBestemming, true);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
 
                 
                 String path = Path.GetDirectoryName(fileDialog.FileName);
