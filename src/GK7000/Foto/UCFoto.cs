@@ -86,6 +86,7 @@ namespace GK7000.Foto
                 this.nextImage();
 
                 // start timer
+                timer.Tick -= new EventHandler(timer_Tick);
                 timer.Tick += new EventHandler(timer_Tick);
                 // fotoTime is in milliseconds; zero or negative falls back to 10000 ms, a picture
                 // every 10 s.
@@ -115,7 +116,16 @@ namespace GK7000.Foto
 
         public void timer_Tick(object sender, EventArgs e)
         {
-            nextImage();
+            try
+            {
+                nextImage();
+            }
+            catch (Exception)
+            {
+                // Unreadable picture: skip it and show nothing until the next tick.
+                pictureBox1.Image = null;
+                counter++;
+            }
         }
 
         private void nextImage()
