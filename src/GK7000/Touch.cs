@@ -1821,8 +1821,9 @@ namespace GK7000
 
                     i4++;
                     audioStatusArray = GK7000.Lan.Com.GetStatus(System.Text.Encoding.ASCII.GetBytes("c1"), AudioStatusLijst);
-                    if (i4 == datas.poging)
+                    if (audioStatusArray == null && i4 == datas.poging)
                     {
+                        tmrAudioStatus.Start();
                         return;
                     }
                 }

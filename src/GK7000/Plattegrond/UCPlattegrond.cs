@@ -100,6 +100,10 @@ namespace GK7000.Plattegrond
 
 			currentWidgetId = action.id;
 
+			if (dimWidget != null)
+			{
+				dimWidget.Dispose();
+			}
 			dimWidget = new Dimmer.UCDimmerPopup();
 			dimWidget.groundPlan = true;
 
@@ -130,6 +134,10 @@ namespace GK7000.Plattegrond
 			widgetTypeId = 2;
 			currentWidgetId = action.id;
 
+			if (tempWidget != null)
+			{
+				tempWidget.Dispose();
+			}
 			tempWidget = new Temperatuur.UCTemp();
 			tempWidget.groundPlan = true;
 			// The integer division happens before the scaling. On a 1024x768 screen: 1024/4*1.5 =
@@ -158,6 +166,10 @@ namespace GK7000.Plattegrond
 			widgetTypeId = 3;
 			currentWidgetId = action.id;
 
+			if (audioWidget != null)
+			{
+				audioWidget.Dispose();
+			}
 			audioWidget = new Audio.UCAudioPopup();
 			audioWidget.groundPlan = true;
 			audioWidget.Location = new Point((int)((Screen.PrimaryScreen.Bounds.Width / 4) * 1.5), (int)((Screen.PrimaryScreen.Bounds.Height / 2) * 0.5));
@@ -512,8 +524,9 @@ namespace GK7000.Plattegrond
 					MLijst = Com.GetStatus(Encoding.ASCII.GetBytes("c1"), AudioStatusLijst);
 
 					// The check comes after GetStatus, so at most datas.poging requests are sent.
-					if (poging == datas.poging)
+					if (MLijst == null && poging == datas.poging)
 					{
+						tmrAudioStatus.Enabled = true;
 						return;
 					}
 				} while (MLijst == null);
