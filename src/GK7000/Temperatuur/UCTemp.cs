@@ -277,7 +277,7 @@ namespace GK7000.Temperatuur
                 do
                 {
                     r++;
-                    if (r == datas.poging)
+                    if (r > datas.poging)
                         break;
 
                 } while (!GK7000.Lan.Com.LanSendTempAircoMax(lastAction.output, Convert.ToByte(tempAfwijkingVERW - 50), afwTijd[(tijdAfwijkingVERW)].sendValue, Convert.ToByte(tempAfwijkingAIRCO - 150)));
@@ -287,7 +287,7 @@ namespace GK7000.Temperatuur
                 do
                 {
                     r++;
-                    if (r == datas.poging)
+                    if (r > datas.poging)
                         break;
 
                 } while (!GK7000.Lan.Com.LanSendTempMax(lastAction.output, Convert.ToByte(tempAfwijkingVERW - 50), afwTijd[(tijdAfwijkingVERW)].sendValue));

@@ -207,13 +207,13 @@ namespace GK7000.Temperatuur
             //verzenden temperatuur
             if (aircoEnabled)
             {
-                // The send is retried until it succeeds, up to datas.poging - 1 times. With poging
-                // 3 it runs at most twice, and with poging 1 it never runs. Convert.ToByte throws
+                // The send is retried until it succeeds, up to datas.poging times. With poging
+                // 3 it runs at most three times, and with poging 1 it runs once. Convert.ToByte throws
                 // when tempAfwijkingAIRCO - 150 is outside 0..255; for example, 170 sends 20.
                 do
                 {
                     r++;
-                    if (r == datas.poging)
+                    if (r > datas.poging)
                         break;
 
                 } while (!GK7000.Lan.Com.LanSendTempAircoMax((byte)datas.itemVars[0].clockTempZone, Convert.ToByte(tempAfwijkingVERW - 50), afwTijd[(tijdAfwijkingVERW)].sendValue, Convert.ToByte(tempAfwijkingAIRCO - 150)));
@@ -226,7 +226,7 @@ namespace GK7000.Temperatuur
                 do
                 {
                     r++;
-                    if (r == datas.poging)
+                    if (r > datas.poging)
                         break;
 
                 } while (!GK7000.Lan.Com.LanSendTempMax((byte)datas.itemVars[0].clockTempZone, Convert.ToByte(tempAfwijkingVERW - 50), afwTijd[(tijdAfwijkingVERW)].sendValue));
