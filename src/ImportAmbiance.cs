@@ -138,7 +138,7 @@ namespace MaxTool
                         (object s, RunWorkerCompletedEventArgs args) =>
                         {
                             Form1.ResetOngebruikteAdressen();
-                            Form1.ReceiveResult((bool)args.Result, (int)loadEditVars.EditVarsTypes.Config);
+                            Form1.ReceiveResult(args.Error == null && (bool)args.Result, (int)loadEditVars.EditVarsTypes.Config);
                             Globals.glForm1.GoToStartScreen();
                             this.Enabled = true;
                             Close();

@@ -731,7 +731,7 @@ namespace MaxTool.Buttons
                 refreshAllButtons = true;
                 CreateTable();
                 VulGegevens();
-                Form1.ReceiveResult((bool)args.Result, 1);
+                Form1.ReceiveResult(args.Error == null && (bool)args.Result, 1);
             };
             bwReadModule.RunWorkerAsync();
         }
@@ -752,7 +752,7 @@ namespace MaxTool.Buttons
             };
             bwWriteModule.RunWorkerCompleted += (s, args) =>
             {
-                Form1.SendResult((bool)args.Result, 1);
+                Form1.SendResult(args.Error == null && (bool)args.Result, 1);
             };
             bwWriteModule.RunWorkerAsync();
         }
@@ -775,7 +775,7 @@ namespace MaxTool.Buttons
                 tabButtons.SelectedIndex = -1;
                 tabButtons.SelectedIndex = 0;
 
-                Form1.ReceiveResult((bool)args.Result, 1);
+                Form1.ReceiveResult(args.Error == null && (bool)args.Result, 1);
             };
             bwReadModule.RunWorkerAsync();
         }
@@ -795,7 +795,7 @@ namespace MaxTool.Buttons
             };
             bwWriteModule.RunWorkerCompleted += (s, args) =>
             {
-                Form1.SendResult((bool)args.Result, 1);
+                Form1.SendResult(args.Error == null && (bool)args.Result, 1);
             };
             bwWriteModule.RunWorkerAsync();
         }

@@ -518,9 +518,9 @@ namespace MaxTool.Conditions
                 // and not in DoWork.
                 CreateTable();
                 VulGegevens();
-                // If LanReceive threw, reading args.Result rethrows that exception wrapped in a
-                // TargetInvocationException.
-                Form1.ReceiveResult((Boolean)args.Result, (int)DatabaseBlocks.Conditions);
+                // If LanReceive threw, reading args.Result would rethrow that exception wrapped in
+                // a TargetInvocationException, so it is read only when there was no error.
+                Form1.ReceiveResult(args.Error == null && (Boolean)args.Result, (int)DatabaseBlocks.Conditions);
             };
             bw.RunWorkerAsync();
         }
@@ -541,7 +541,7 @@ namespace MaxTool.Conditions
             };
             bw.RunWorkerCompleted += (s, args) =>
             {
-                Form1.SendResult((Boolean)args.Result, (int)DatabaseBlocks.Conditions);
+                Form1.SendResult(args.Error == null && (Boolean)args.Result, (int)DatabaseBlocks.Conditions);
             };
             bw.RunWorkerAsync();
         }

@@ -303,7 +303,7 @@ namespace MaxTool.Configuration
 
                             // This handler runs on the UI thread because the worker is started
                             // from a UI event handler, so grid and combo updates are allowed here.
-                            Form1.ReceiveResult((bool)args.Result, 0);
+                            Form1.ReceiveResult(args.Error == null && (bool)args.Result, 0);
                         });
 
             bw.RunWorkerAsync();
@@ -337,7 +337,7 @@ namespace MaxTool.Configuration
             bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(
                         (object s, RunWorkerCompletedEventArgs args) =>
                         {
-                            Form1.SendResult((bool)args.Result, 0);
+                            Form1.SendResult(args.Error == null && (bool)args.Result, 0);
                         });
 
             bw.RunWorkerAsync();

@@ -431,8 +431,8 @@ namespace MaxTool.Leds
 
 			worker.RunWorkerCompleted += (s, args) =>
 			{
-				// Reading Result rethrows the exception if LanSend failed.
-				Form1.SendResult((bool)args.Result, 6);
+				// Result rethrows what LanSend threw, so it is read only when there was no error.
+				Form1.SendResult(args.Error == null && (bool)args.Result, 6);
 			};
 
 			worker.RunWorkerAsync();
@@ -457,7 +457,7 @@ namespace MaxTool.Leds
 				// This runs on the UI thread after LanReceive, so the grid is refilled from the
 				// received data.
 				VulGegevens();
-				Form1.ReceiveResult((bool)args.Result, 6);
+				Form1.ReceiveResult(args.Error == null && (bool)args.Result, 6);
 			};
 
 			worker.RunWorkerAsync();

@@ -258,7 +258,7 @@ namespace MaxTool.MaxTemp {
             bg.RunWorkerCompleted += (s, args) => {
                 SferenVullen();
                 VulGegevens();
-                Form1.ReceiveResult((bool)args.Result, 5);
+                Form1.ReceiveResult(args.Error == null && (bool)args.Result, 5);
             };
             bg.RunWorkerAsync();
         }
@@ -278,7 +278,7 @@ namespace MaxTool.MaxTemp {
                 com = null;
             };
             bg.RunWorkerCompleted += (s, args) => {
-                Form1.SendResult((bool)args.Result, 5);
+                Form1.SendResult(args.Error == null && (bool)args.Result, 5);
             };
             bg.RunWorkerAsync();
         }

@@ -411,7 +411,7 @@ namespace MaxTool.MaxTemp {
                 VulGegevens();
 
                 DallasID.Update.UpdateAll();
-                Form1.ReceiveResult((bool)args.Result, 4);
+                Form1.ReceiveResult(args.Error == null && (bool)args.Result, 4);
             };
             bg.RunWorkerAsync();
         }
@@ -427,7 +427,7 @@ namespace MaxTool.MaxTemp {
                 com = null;
             };
             bg.RunWorkerCompleted += (s, args) => {
-                Form1.SendResult((bool)args.Result, 4); 
+                Form1.SendResult(args.Error == null && (bool)args.Result, 4); 
             };
             bg.RunWorkerAsync();
         }

@@ -1376,7 +1376,7 @@ namespace MaxTool.MaxTemp
             bw.RunWorkerCompleted += (object s, RunWorkerCompletedEventArgs args) =>
             {
                 VulGegevens();
-                Form1.ReceiveResult((bool)args.Result, 4);
+                Form1.ReceiveResult(args.Error == null && (bool)args.Result, 4);
                 this.Enabled = true;
                 this.Focus();
             };
@@ -1404,7 +1404,7 @@ namespace MaxTool.MaxTemp
 
             bw.RunWorkerCompleted += (object s, RunWorkerCompletedEventArgs args) =>
             {
-                Form1.SendResult((bool)args.Result, 4);
+                Form1.SendResult(args.Error == null && (bool)args.Result, 4);
                 this.Enabled = true;
                 this.Focus();
             };
@@ -1432,7 +1432,7 @@ namespace MaxTool.MaxTemp
             bw.RunWorkerCompleted += (object s, RunWorkerCompletedEventArgs args) =>
             {
                 VulGegevens();
-                Form1.ReceiveResult((bool)args.Result, 4);
+                Form1.ReceiveResult(args.Error == null && (bool)args.Result, 4);
                 this.Enabled = true;
                 this.Focus();
             };
@@ -1460,7 +1460,7 @@ namespace MaxTool.MaxTemp
 
             bw.RunWorkerCompleted += (object s, RunWorkerCompletedEventArgs args) =>
             {
-                Form1.SendResult((bool)args.Result, 4);
+                Form1.SendResult(args.Error == null && (bool)args.Result, 4);
                 this.Enabled = true;
                 this.Focus();
             };

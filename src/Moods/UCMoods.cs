@@ -550,7 +550,7 @@ namespace MaxTool.Moods
                 cmbSfeerkeuze.SelectedIndex = -1;
                 loadMoods();
                 cmbSfeerkeuze.SelectedIndex = 0;
-                Form1.ReceiveResult((bool)args.Result, 2);
+                Form1.ReceiveResult(args.Error == null && (bool)args.Result, 2);
             };
             worker.RunWorkerAsync();
         }
@@ -572,7 +572,7 @@ namespace MaxTool.Moods
             };
             worker.RunWorkerCompleted += (s, args) =>
             {
-                Form1.SendResult((bool)args.Result, 2);
+                Form1.SendResult(args.Error == null && (bool)args.Result, 2);
             };
             worker.RunWorkerAsync();
         }
