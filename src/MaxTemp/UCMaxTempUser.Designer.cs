@@ -166,7 +166,7 @@ namespace MaxTool.MaxTemp {
                 try {
                     dgvOverzicht.Rows[i].Cells[2].Value = cmbDallas.Items[datas.TempOmsVars[i].Group];
                 } catch {
-                    dgvOverzicht.Rows[i].Cells[2].Value = "";
+                    dgvOverzicht.Rows[i].Cells[2].Value = "-";
                 }
 
                 //ID knop
@@ -248,7 +248,7 @@ namespace MaxTool.MaxTemp {
                     GevrTemp[i] += 50;
                     dgvOverzicht.Rows[i].Cells["gevraagd"].Value = GevrTemp[i] / 10 + "," + ((GevrTemp[i]) - ((GevrTemp[i] / 10) * 10)) + "°C";
                 }
-                if (GevrTemp[i] == 254)
+                else if (GevrTemp[i] == 254)
                     dgvOverzicht.Rows[i].Cells["gevraagd"].Value = "-";
             }
 
