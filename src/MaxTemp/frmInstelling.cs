@@ -977,9 +977,9 @@ namespace MaxTool.MaxTemp
                 if (_nr == 5) Num1[_nr].MaxDate = System.Convert.ToDateTime("23:59");
                 if (_nr == 0) Num2[5].Value = Num1[_nr].Value;
                 // The new start is mirrored into the previous period's end picker (Num2[5] for the
-                // first period), whose handler stores the same field. Mirroring comes before
-                // storing: if the neighbour's limits reject the time and it throws, the catch also
-                // skips the store below.
+                // first period), whose handler stores the same field. That picker's limits are
+                // first opened to the whole day, and its handler narrows them again.
+                if (_nr != 0) { Num2[_nr - 1].MinDate = System.Convert.ToDateTime("00:00"); Num2[_nr - 1].MaxDate = System.Convert.ToDateTime("23:59"); }
                 if (_nr != 0) Num2[_nr - 1].Value = Num1[_nr].Value;
                 if (_nr == 0)
                 {
@@ -1152,35 +1152,44 @@ namespace MaxTool.MaxTemp
             int _nr = System.Convert.ToInt16(((System.Windows.Forms.ComboBox)sender).Tag);
             if (_nr == 0 && CmbAirco[0].SelectedIndex != -1)
             {
-                if (CmbAirco[0].SelectedIndex + 100 < Cmb[0].SelectedIndex + datas.TempDivVars[Ruimte].DeltaT) CmbAirco[0].SelectedIndex = datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T1Airco;
+                if (CmbAirco[0].SelectedIndex + 100 < Cmb[0].SelectedIndex + datas.TempDivVars[Ruimte].DeltaT) CmbAirco[0].SelectedIndex = ToonAirco(datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T1Airco);
                 else datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T1Airco = System.Convert.ToByte(CmbAirco[0].SelectedIndex);
             }
             if (_nr == 1 && CmbAirco[1].SelectedIndex != -1)
             {
-                if (CmbAirco[1].SelectedIndex + 100 < Cmb[1].SelectedIndex + datas.TempDivVars[Ruimte].DeltaT) CmbAirco[1].SelectedIndex = datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T2Airco;
+                if (CmbAirco[1].SelectedIndex + 100 < Cmb[1].SelectedIndex + datas.TempDivVars[Ruimte].DeltaT) CmbAirco[1].SelectedIndex = ToonAirco(datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T2Airco);
                 else datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T2Airco = System.Convert.ToByte(CmbAirco[1].SelectedIndex);
             }
             if (_nr == 2 && CmbAirco[2].SelectedIndex != -1)
             {
-                if (CmbAirco[2].SelectedIndex + 100 < Cmb[2].SelectedIndex + datas.TempDivVars[Ruimte].DeltaT) CmbAirco[2].SelectedIndex = datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T3Airco;
+                if (CmbAirco[2].SelectedIndex + 100 < Cmb[2].SelectedIndex + datas.TempDivVars[Ruimte].DeltaT) CmbAirco[2].SelectedIndex = ToonAirco(datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T3Airco);
                 else datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T3Airco = System.Convert.ToByte(CmbAirco[2].SelectedIndex);
             }
             if (_nr == 3 && CmbAirco[3].SelectedIndex != -1)
             {
-                if (CmbAirco[3].SelectedIndex + 100 < Cmb[3].SelectedIndex + datas.TempDivVars[Ruimte].DeltaT) CmbAirco[3].SelectedIndex = datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T4Airco;
+                if (CmbAirco[3].SelectedIndex + 100 < Cmb[3].SelectedIndex + datas.TempDivVars[Ruimte].DeltaT) CmbAirco[3].SelectedIndex = ToonAirco(datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T4Airco);
                 else datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T4Airco = System.Convert.ToByte(CmbAirco[3].SelectedIndex);
             }
             if (_nr == 4 && CmbAirco[4].SelectedIndex != -1)
             {
-                if (CmbAirco[4].SelectedIndex + 100 < Cmb[4].SelectedIndex + datas.TempDivVars[Ruimte].DeltaT) CmbAirco[4].SelectedIndex = datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T5Airco;
+                if (CmbAirco[4].SelectedIndex + 100 < Cmb[4].SelectedIndex + datas.TempDivVars[Ruimte].DeltaT) CmbAirco[4].SelectedIndex = ToonAirco(datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T5Airco);
                 else datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T5Airco = System.Convert.ToByte(CmbAirco[4].SelectedIndex);
             }
             if (_nr == 5 && CmbAirco[5].SelectedIndex != -1)
             {
-                if (CmbAirco[5].SelectedIndex + 100 < Cmb[5].SelectedIndex + datas.TempDivVars[Ruimte].DeltaT) CmbAirco[5].SelectedIndex = datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T6Airco;
+                if (CmbAirco[5].SelectedIndex + 100 < Cmb[5].SelectedIndex + datas.TempDivVars[Ruimte].DeltaT) CmbAirco[5].SelectedIndex = ToonAirco(datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T6Airco);
                 else datas.TempTempVars[Regime * 168 + Ruimte * 7 + Dag].T6Airco = System.Convert.ToByte(CmbAirco[5].SelectedIndex);
             }
             wijzig = 1;
+        }
+
+        /// <summary>
+        /// Maps a stored cooling value to its list index, showing an unset 255 as index 100
+        /// (25.0°C), as VulGegevens does.
+        /// </summary>
+        private static int ToonAirco(int waarde)
+        {
+            return waarde == 255 ? 100 : waarde;
         }
 
         /// <summary>
