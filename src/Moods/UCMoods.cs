@@ -426,7 +426,9 @@ namespace MaxTool.Moods
                     // selectedAction must be set before HideDetail, because SaveDetail only writes
                     // back a non-null action. Address and Output 255 make it treat the row as
                     // deleted.
-                    this.selectedAction = this.selectedActionList[e.RowIndex];
+                    ActionExtended actionToDelete = this.selectedActionList[e.RowIndex];
+                    this.SaveDetail();
+                    this.selectedAction = actionToDelete;
                     this.selectedAction.Address = 255;
                     this.selectedAction.Output = 255;
                     this.ucAction.SetAction(this.selectedAction);
