@@ -196,7 +196,7 @@ namespace MaxTool
             // "Hal", while " " stays " ".
             for (int x = 0; x < dgvOmschrijving.Rows.Count; x++)
             {
-                string oms = dgvOmschrijving.Rows[x].Cells[1].Value.ToString();
+                string oms = Convert.ToString(dgvOmschrijving.Rows[x].Cells[1].Value);
                 int end = oms.Length - 1;
                 // The loop is bounded by the original length, so it can never remove more
                 // characters than the text had.
