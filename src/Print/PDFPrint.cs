@@ -316,7 +316,7 @@ namespace MaxTool.Print
                 if (m.Adres != 255) {
                     row = table.AddRow();
                     row.Cells[0].AddParagraph(Translator.Translate("txtModule") + " " + m.Adres);
-                    row.Cells[0].MergeDown = 4;
+                    row.Cells[0].MergeDown = 3;
                     row.Cells[1].AddParagraph(Translator.Translate("txtType"));
                     row.Cells[2].AddParagraph(datas.GetModuleTypeName(m.Type));
                     row = table.AddRow();
