@@ -14,7 +14,7 @@ namespace MaxTool.Prog
         /// <summary>
         /// 255 marks a new program. Any other value is the ProgVars index of the row being edited.
         /// </summary>
-        int editprog = 256;
+        int editprog = 255;
 
         public UCProg()
         {
@@ -363,6 +363,7 @@ namespace MaxTool.Prog
             // A new group makes the action list and the code in lblStart stale.
             this.cmbActie1.Items.Clear();
             this.cmbActie1.Text = "";
+            this.lblStart.Text = "";
         }
 
         // Calculat the list of selected group
@@ -1169,7 +1170,7 @@ namespace MaxTool.Prog
                 // Loop all from a group, max aantal programmatieregels
                 grensHeader = 0;
                 k = 0;
-                for (int j = 0; j < datas.MaxNumberOfProgramGroups; j++) 
+                for (int j = 0; j < datas.MaxNumberOfPrograms; j++) 
                 {
                     // Visualy calculation loop must end
                     if (datas.ProgVars[j].Nr == 255)
