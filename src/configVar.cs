@@ -119,6 +119,7 @@ namespace MaxTool
 
 		public configVar(byte address, byte type, byte version)
 		{
+			Buttons = loadDallasButtonVarsDefault.LoadModule();
 			Adres = address;
 			Type = type;
 			Version = version;
