@@ -453,7 +453,7 @@ namespace MaxTool
             {
                 case 0: return 23;
                 case 1: return 48;
-                case 2: return 64;
+                case 2: return 73;
                 case 3: return 98;
                 case 4: return 123;
                 case 5: return 148;
