@@ -106,7 +106,7 @@ namespace MaxTool
                 byte[] temperatures = this.Temperatures;
                 for (int i = 0; i < 6; i++)
                 {
-                    temperature[i] = ((temperatures[i] + 50) / 10).ToString("00.0°C");
+                    temperature[i] = ((temperatures[i] + 50) / 10.0).ToString("00.0°C");
                 }
                 return temperature;
             }
