@@ -517,14 +517,19 @@ namespace MaxTool.Tests
                 Assert.Equal(configVar.BoardTypeValues.Relais, datas.ConfigVars[0].Type);
                 Assert.Equal(configVar.BoardTypeValues.Dimmer, datas.ConfigVars[1].Type);
 
-                // Add a dimmer at 5.
+                // Add a dimmer at 5; Add without an address, then without a type, adds nothing.
+                bool addStayedOpen = false;
                 WhenShown<AddModule>(d =>
                 {
+                    ((Button)Get(d, "btnAdd")).PerformClick();
                     ((ComboBox)Get(d, "cmbAddress")).SelectedItem = 5;
+                    ((Button)Get(d, "btnAdd")).PerformClick();
+                    addStayedOpen = d.Visible && datas.ConfigVars[4].Adres == 255;
                     ((ComboBox)Get(d, "cmbType")).SelectedIndex = 1;
                     ((Button)Get(d, "btnAdd")).PerformClick();
                 });
                 Click((ToolStripItem)Get(screen, "tsAddModule"));
+                Assert.True(addStayedOpen);
                 Assert.Equal(new[] { "1", "2", "5" }, Addresses(dgv));
                 Assert.Equal(configVar.BoardTypeValues.Dimmer, datas.ConfigVars[4].Type);
 
@@ -567,12 +572,15 @@ namespace MaxTool.Tests
                 datas.UitgangVars[0].Name = "Lamp keuken";
                 datas.UitgangVars[13].Name = "Spots";
                 datas.GroepTypeVars[1].Name = "Boven";
+                ((ComboBox)Get(screen, "comboTimeSecondFunction")).SelectedIndex = 2;
             });
             OnUi(() => Click((ToolStripItem)Get(Screen<UCConfig>(), "WriteConfigTSButton")));
             Until(() => !Form1.progressDialog.Visible, 30000);
             OnUi(() =>
             {
                 Assert.Equal(0, datas.EditVars[0].Max);
+                // 1,5 s goes to the controller as 73, between 1 s (48) and 2 s (98).
+                Assert.Equal(73, ((byte[])ControllerMemory()[(byte)0xA0])[0x240]);
                 new VarsLoad().LoadDefault();
                 Assert.NotEqual("Lamp keuken", datas.UitgangVars[0].Name);
                 Click((ToolStripItem)Get(Screen<UCConfig>(), "ReadConfigTSButton"));
@@ -690,6 +698,28 @@ namespace MaxTool.Tests
                 Assert.Equal(first, buttons[0].ID);
                 Assert.DoesNotContain(buttons, b => b.ID == second);
                 Assert.Equal(1, datas.EditVars[1].Max);
+
+                // A key of the master deleted on the All tab: module 1's key stays in module 1.
+                datas.DallasButtonVars[0].ID = "01C1C2C3C4C5C603";
+                datas.DallasButtonVars[0].Name = "Master";
+                Navigate("navButtons");
+                // The screen left behind is gone.
+                Assert.Single(form.Controls.OfType<UserControl>());
+                MaxTool.Buttons.UCDallasButtons screen = Screen<MaxTool.Buttons.UCDallasButtons>();
+                TabControl tabs = (TabControl)Get(screen, "tabButtons");
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(t => Convert.ToString(t.Tag) == "100");
+                DataGridView dgv = (DataGridView)Get(screen, "dgvOverzicht");
+                Assert.Equal(2, dgv.Rows.Count);
+                dgv.ClearSelection();
+                dgv.Rows[0].Selected = true;
+                AnswerMessageBox(DialogResult.Yes);
+                Click((ToolStripItem)Get(screen, "tsBtnWis"));
+            });
+            Until(() => !Application.OpenForms.OfType<MaxTool.Buttons.Delete>().Any(), 30000);
+            OnUi(() =>
+            {
+                Assert.StartsWith("FF", datas.DallasButtonVars[0].ID);
+                Assert.Equal(first, datas.ConfigVars[0].Buttons[0].ID);
             });
         }
 

@@ -496,6 +496,7 @@ namespace MaxTool.Tests
             Call(screen, "VulGegevens");
 
             led = datas.StatusLedVars[1];
+            Assert.Equal("Poort", led.Name);
             Assert.Equal(new byte[] { 0x28, 0x11, 0x22, 0x33, 0x44, 0x55, 0x66, 0x02, 2, 1, 1, 3 }, new[] { led.ID1, led.ID2, led.ID3, led.ID4, led.ID5, led.ID6, led.ID7, led.ID8, led.Ch, led.Pio, led.Adres, (byte)(led.Uitgang + 1) });
             Assert.Equal("Poort", grid.Rows[1].Cells[1].Value);
             Assert.Equal(groups.Items[0], grid.Rows[1].Cells[3].Value);

@@ -234,6 +234,11 @@ namespace MaxTool.Tests
             dbiList list = Field<dbiList>(uc, "dbiListProg");
             Assert.Equal("1 - Holiday", list.Items[0].Text);
 
+            // Delete, confirmed, before any program is opened: nothing to delete
+            using (new Dialogs())
+                Field<ToolStripButton>(uc, "DeleteProgTSButton").PerformClick();
+            Assert.Equal(1, list.Items.Count);
+
             // New: program group 3 named "Garden", Lamp on at 07:30 every day
             Field<ToolStripButton>(uc, "btnNewProg").PerformClick();
             Field<ComboBox>(uc, "cmbProgGroep").SelectedIndex = 2;
