@@ -1122,7 +1122,7 @@ namespace MaxTool
         /// </summary>
         private void tsComboLanguages_SelectedIndexChanged(object sender, EventArgs e)
         {
-            SetTaal((int)tsComboLanguages.SelectedIndex + 1);
+            SetTaal(tsComboLanguages.SelectedIndex + 1);
             UserControlsWissen();
             GoToStartScreen();
         }

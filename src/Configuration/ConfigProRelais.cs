@@ -102,7 +102,7 @@ namespace MaxTool.Configuration
                 int[] vars = datas.ByteToTime(OutputVar.Pulse);
                 this.chkPulse.Checked = true;
                 // ByteToTime gives the unit index first and the value second.
-                this.cmbPulseUnit.SelectedIndex = (int)vars[0];
+                this.cmbPulseUnit.SelectedIndex = vars[0];
                 this.cmbPulseValue.Text = vars[1].ToString();
             }
 
@@ -124,8 +124,8 @@ namespace MaxTool.Configuration
                 //Check max runtime
                 int[] vars = datas.ByteToTime(OutputVar.OnAction.DelayOff);
                 this.tabActionOn.Enabled = false;
-                this.cmbMaxRunUnit.SelectedIndex = (int)vars[0];
-                this.cmbMaxRunValue.SelectedIndex = (int)vars[1];
+                this.cmbMaxRunUnit.SelectedIndex = vars[0];
+                this.cmbMaxRunValue.SelectedIndex = vars[1];
             }
         }
 
@@ -213,7 +213,7 @@ namespace MaxTool.Configuration
 
             if (this.chkPulse.Checked)
             {
-                this.OutputVar.Pulse = datas.TimeToByte((int)this.cmbPulseUnit.SelectedIndex, Convert.ToInt16(this.cmbPulseValue.Text));
+                this.OutputVar.Pulse = datas.TimeToByte(this.cmbPulseUnit.SelectedIndex, Convert.ToInt16(this.cmbPulseValue.Text));
             }
             else this.OutputVar.Pulse = 255;
 
@@ -229,7 +229,7 @@ namespace MaxTool.Configuration
                     conf[1] = (byte)this.Output;
                     conf[2] = 0;
                     conf[3] = 255;
-                    conf[4] = datas.TimeToByte((int)this.cmbMaxRunUnit.SelectedIndex, (int)this.cmbMaxRunValue.SelectedIndex);
+                    conf[4] = datas.TimeToByte(this.cmbMaxRunUnit.SelectedIndex, this.cmbMaxRunValue.SelectedIndex);
                     this.OutputVar.OnAction = new ActionSimple(conf);
 
                     if (lockvar != null)
