@@ -897,7 +897,6 @@ namespace MaxTool.Buttons
 
         private void tsBtnWis_Click(object sender, EventArgs e)
         {
-            int i1;
             int SelectedRows = 0;
             DialogResult result1 = MessageBox.Show(Translator.Translate("txtDeleteButtonsConfirm"), Translator.Translate("txtErase"),
                                                     MessageBoxButtons.YesNo, MessageBoxIcon.Question,
@@ -907,15 +906,14 @@ namespace MaxTool.Buttons
                 datas.EditVars[1].Max = 1;
                 datas.EditVars[1].File = 1;
 
-                for (int indexj1 = 0; indexj1 < dgvOverzicht.Rows.Count; indexj1++)
+                for (int i1 = 0; i1 < dgvOverzicht.Rows.Count; i1++)
                 {
-                    i1 = indexj1;
                     if (dgvOverzicht.Rows[i1].Selected == true)
                     {
                         SelectedRows = 1;
                         // Uses the same all-F ID and "-" name that Rangschikken and LoadAllButtons
                         // treat as a free slot.
-                        activeButtons[i1].ID = "FFFFFFFFFFFFFFFF";
+                        activeButtons[i1].ID = dallasButtonVar.EMPTY_ID;
                         activeButtons[i1].FirstAction = new ActionExtended();
                         activeButtons[i1].SecondAction = new ActionExtended();
                         activeButtons[i1].Name = "-";
@@ -983,7 +981,7 @@ namespace MaxTool.Buttons
                             activeButtons[i1].FirstAction = activeButtons[i2].FirstAction;
                             activeButtons[i1].SecondAction = activeButtons[i2].SecondAction;
                             activeButtons[i1].Name = activeButtons[i2].Name;
-                            activeButtons[i2].ID = "FFFFFFFFFFFFFFFF";
+                            activeButtons[i2].ID = dallasButtonVar.EMPTY_ID;
                             activeButtons[i2].FirstAction = new ActionExtended();
                             activeButtons[i2].SecondAction = new ActionExtended();
                             activeButtons[i2].Name = "-";
