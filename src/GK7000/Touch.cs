@@ -1917,6 +1917,9 @@ namespace GK7000
                         } while (GK7000.Lan.Com.IsLanConnect());
                         if (datas.actionVars[i].address == 91)
                         {
+                            // The tile's query counts its own tries, apart from the clock's.
+                            i4 = 0;
+                            noConnection = false;
                             do
                             {
                                 i4++;

@@ -312,6 +312,48 @@ namespace MaxTool.Tests
         }
 
         [Fact]
+        public void TemperatureTileInTheFirstSlotIsReadAfterTheClockZoneFailsAndGivesUpWithoutController()
+        {
+            // Slot 0 is a temperature tile on zone 3 (22,5); the clock asks zone 30, which the
+            // controller does not answer. Both are asked in the same tick.
+            string config = Path.Combine(folder, "configGK.xml");
+            File.WriteAllText(config, File.ReadAllText(config)
+                .Replace("<template>0</template><ruimte>Living", "<template>2</template><ruimte>Living")
+                .Replace("<clockTempZone>0</clockTempZone>", "<clockTempZone>30</clockTempZone>")
+                .Replace("<naam>Lamp</naam><type>0</type><adres>1</adres><uitgang>0</uitgang>", "<naam>Lamp</naam><type>0</type><adres>91</adres><uitgang>3</uitgang>"));
+            OnUi(() =>
+            {
+                ClearTiles();
+                touch = new Touch();
+                touch.Show();
+                Assert.True(Wait(() => Tiles<UCTemp>().Any(t => All(t).Any(c => c.Text == "22,5°C")), 30000));
+            });
+
+            // With the controller gone neither query answers: the tick gives up on both.
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                work.Add(() =>
+                {
+                    try
+                    {
+                        controller.Stop();
+                        Touch.TempStatusNr = 0;
+                        typeof(Touch).GetMethod("tmrTempStatus_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(touch, new object[] { null, EventArgs.Empty });
+                    }
+                    finally { done.Set(); }
+                });
+                bool inTime = done.WaitOne(15000);
+                if (!inTime)
+                {
+                    // Lets a tick that kept asking end, so the other tests get the UI thread back.
+                    controller.Start("127.0.0.1", port);
+                    done.WaitOne(30000);
+                }
+                Assert.True(inTime);
+            }
+        }
+
+        [Fact]
         public void AudioTileShowsTheZoneAndItsVolumeButtonReachesTheController()
         {
             Start();
