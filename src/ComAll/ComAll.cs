@@ -116,6 +116,8 @@ namespace MaxTool.ComAll
 
             BackgroundWorker backgroundworker = new BackgroundWorker();
             backgroundworker.WorkerReportsProgress = true;
+            // The row in progress, shown as failed when DoWork throws.
+            Int32 busy = -1;
             // 
             // Step 1: Send everything that is checked
             // 
@@ -129,6 +131,7 @@ namespace MaxTool.ComAll
                     {
                         if (allVar.AllVars[n].on)
                         {
+                            busy = n;
                             SetStatus(n, Translator.Translate("txtExport") + " ...");
 
                             // Write codes are upper case and read codes are lower case. String ==
@@ -219,11 +222,15 @@ namespace MaxTool.ComAll
 
                 }
             );
-            // Raised on the UI thread once DoWork ends, also when it throws (the exception then
-            // sits in args.Error and is not shown), so the form is re-enabled either way.
+            // Raised on the UI thread once DoWork ends, also when it throws (the row in progress
+            // then shows the error text), so the form is re-enabled either way.
             backgroundworker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(
                 delegate(object s, RunWorkerCompletedEventArgs args)
                 {
+                    if (args.Error != null)
+                    {
+                        SetStatus(busy, Translator.Translate("txtError"));
+                    }
                     Form1.StatusDefault();
                     this.Enabled = true;
                     this.Focus();
@@ -247,6 +254,7 @@ namespace MaxTool.ComAll
 
                 BackgroundWorker backgroundworker = new BackgroundWorker();
                 backgroundworker.WorkerReportsProgress = true;
+                Int32 busy = -1;
                 backgroundworker.DoWork += new DoWorkEventHandler(
                     delegate(object s, DoWorkEventArgs args)
                     {
@@ -255,6 +263,7 @@ namespace MaxTool.ComAll
                         {
                             if (allVar.AllVars[n].on)
                             {
+                                busy = n;
                                 SetStatus(n, Translator.Translate("txtImport") + "...");
 
                                 if (allVar.AllVars[n].codeRead == "a0")
@@ -353,6 +362,10 @@ namespace MaxTool.ComAll
                 backgroundworker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(
                     delegate(object s, RunWorkerCompletedEventArgs args)
                     {
+                        if (args.Error != null)
+                        {
+                            SetStatus(busy, Translator.Translate("txtError"));
+                        }
                         Form1.StatusDefault();
                         this.Enabled = true;
                         this.Focus();
